@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Draleto.Common
+{
+	/// <summary>
+	/// Runs liveness checks and records the response time of each endpoint.
+	/// </summary>
+	public interface IBaseServiceAccessHelper
+	{
+		(int, int) RunIsAliveCheck();
+
+		Queue<(TimeSpan ResponseTime, string EndPoint)> ServiceResponseTimes { get; }
+	}
+}

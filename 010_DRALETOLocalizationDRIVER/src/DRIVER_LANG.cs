@@ -1,0 +1,24 @@
+using DRALETO.Localization.Service.Const;
+using Draleto.Common.SystemConst;
+using Draleto.Common.Const;
+
+namespace DRALETO.Localization.DRIVER
+{
+    /// <summary>
+    /// Language entry built on the same DRIVERLocalizationKeys set as the Italian one.
+    /// </summary>
+    public class DRIVER_LangENG : ApplicationLang<DRIVERLocalizationKeys>
+    {
+        public override string LangCode { get { return WelratixConst.ITA; } }
+
+       
+    }
+
+    /// <summary>
+    /// Italian entry, serving the shared DRIVERLocalizationKeys texts under the ITA language code.
+    /// </summary>
+    public class DRIVER_LangITA : ApplicationLang<DRIVERLocalizationKeys>
+    {
+        public override string LangCode { get { return WelratixConst.ITA; } }
+    }
+}

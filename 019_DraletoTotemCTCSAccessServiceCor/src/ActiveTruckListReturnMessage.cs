@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Draleto.Totem.CTCSAccessService.Core
+{
+    /// <summary>
+    /// Holds the list of active trucks. Value must be non-null when this is logged, because
+    /// string.Join throws ArgumentNullException on a null sequence. An empty list gives an empty
+    /// line, and ["AB","CD"] gives "AB-CD".
+    /// </summary>
+    public class ActiveTruckListReturnMessage: BaseReturnMessage
+    {
+        public List<string>? Value { get; set; }
+
+        public override string ToString()
+        {
+            return string.Join("-", Value);
+        }
+
+    }
+}

@@ -1,0 +1,16 @@
+namespace Draleto.Totem.CTCSAccessService.Core.DTO.Returns
+{
+    /// <summary>
+    /// A null Value renders as an empty string.
+    /// </summary>
+    public class ExportCTCSInfoReturnMessage : BaseReturnMessage
+    {
+        public ExportCTCSInfoDTO Value { get; set; }
+
+        public override string ToString()
+        {
+            return $"{Value}";
+        }
+
+    }
+}

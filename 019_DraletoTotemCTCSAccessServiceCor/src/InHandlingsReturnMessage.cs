@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Draleto.Totem.CTCSAccessService.Core.DTO;
+
+namespace Draleto.Totem.CTCSAccessService.Core
+{
+    /// <summary>
+    /// Value must be non-null when logged, because string.Join throws on a null sequence.
+    /// </summary>
+    public class InHandlingsReturnMessage: BaseReturnMessage
+    {
+        public List<InHandlingDTO>? Value { get; set; }
+        public override string ToString()
+        {
+            return string.Join("-", Value);
+        }
+
+    }
+}

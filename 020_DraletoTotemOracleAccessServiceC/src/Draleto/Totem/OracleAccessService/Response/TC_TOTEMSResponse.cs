@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Draleto.Common.Service;
+
+namespace Draleto.Totem.OracleAccessService.Response
+{
+    /// <summary>
+    /// Response wrapper carrying a sequence of kiosk rows through the shared ResponseMessage
+    /// envelope.
+    /// </summary>
+    public class TC_TOTEMSResponse : ResponseMessage<IEnumerable<Core.Totem.TC_TOTEMSDTO>>
+    {
+    }
+}
