@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Draleto.Common.Interfaces.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using NLog;

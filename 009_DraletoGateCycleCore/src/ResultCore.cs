@@ -81,6 +81,21 @@ namespace Draleto.GateCycle.Core
         /// </summary>
         NOK730=730,
         NOK731 =731,
+
+        //validazione dei dati inviati dal totem
+        LICENSEPLATEMISSING = 1001,
+        NOARMANAGERMISSING = 1002,
+        CONTAINERINFOTOTEMNOTVALID = 1003,
+        QUANTITYINFOTOTEMNOTVALID = 1004,
+        CONTAINTERTYPEINFOTOTEMNOTVALID = 1005,
+        BOOKINGINFOTOTEMNOTVALID = 1006,
+        CONTAINERLENGTHINFOTOTEMNOTVALID = 1007,
+        CONTAINTERHEIGHTINFOTOTEMNOTVALID = 1008,
+
+        //esiti della prenotazione dell'ingresso
+        Pass_in_not_defined_reservation_period = 1101,
+        Pass_in_not_in_reservation_period = 1102,
+        Pass_in_not_reservation_lane = 1103,
     }
 
     

@@ -9,7 +9,7 @@ namespace DRALETO.Localization.DRIVER
     /// key and every config below to DRIVERLocalizationKeys. Keys from another key class do not fit
     /// these dictionaries.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         /// <summary>
         /// Carico vuoto

@@ -9,7 +9,7 @@ namespace DRALETO.Localization.DRIVER
     /// Every entry fills both LANG_ITA and LANG_ENG, so adding a language means adding a pair to
     /// every dictionary below.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
            /// <summary>
            /// Each read of this getter builds a new LocalizationConfig, so callers never share one

@@ -11,7 +11,7 @@ namespace DRALETO.Localization.DRIVER
     /// #Num in both languages. Whatever fills in the position has to find that exact token, so keep
     /// it unchanged and present in every language you add.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
 
         /// <summary>

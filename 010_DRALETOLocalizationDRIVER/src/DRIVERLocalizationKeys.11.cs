@@ -10,7 +10,7 @@ namespace DRALETO.Localization.DRIVER
     /// callers never share or mutate a single instance. Code repeats the property name, and
     /// renaming one without the other separates the key from its lookup string.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         /// <summary>
         /// Shown after an access request; the Italian and English entries carry no placeholders, so

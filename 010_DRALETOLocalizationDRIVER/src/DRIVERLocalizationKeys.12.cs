@@ -7,7 +7,7 @@ namespace DRALETO.Localization.DRIVER
     /// Each public static property returns one localized text, keyed by the LANG_ITA and LANG_ENG
     /// values used here. Every property is built the same way.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         #region STANDARD KEYS
 

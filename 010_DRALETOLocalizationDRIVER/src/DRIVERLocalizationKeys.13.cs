@@ -7,7 +7,7 @@ namespace DRALETO.Localization.DRIVER
     /// Each key is a static property over the same generic base, so every text lookup goes through
     /// a LocalizationConfig typed to this class and the LANG_ITA and LANG_ENG keys it inherits.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         public static LocalizationConfig<DRIVERLocalizationKeys> ERROR_BADGE_ALERT
         {

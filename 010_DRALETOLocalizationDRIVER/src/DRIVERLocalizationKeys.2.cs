@@ -6,7 +6,7 @@ namespace DRALETO.Localization.DRIVER
     /// <summary>
     /// Translation keys for DRIVER app.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
 	{
 
 		/// <summary>

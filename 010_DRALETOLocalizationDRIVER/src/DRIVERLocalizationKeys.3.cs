@@ -9,7 +9,7 @@ namespace DRALETO.Localization.DRIVER
     /// English language entries inherited from the base class. Adding a language means adding an
     /// entry to every property.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
 
         static public LocalizationConfig<DRIVERLocalizationKeys> DATERIFLABEL

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.DRIVER
     /// name, built on the LANG_ITA and LANG_ENG keys from BaseMobileLocalizationKeys. A new entry
     /// should follow the same shape so that both languages stay covered.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         /// <summary>
         /// This is an expression-bodied property (=&gt;), so every read builds a new

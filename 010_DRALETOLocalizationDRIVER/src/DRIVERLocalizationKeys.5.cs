@@ -8,7 +8,7 @@ namespace DRALETO.Localization.DRIVER
     /// Each property is a static getter that builds a fresh LocalizationConfig on every read, so
     /// callers never share or mutate one instance; caching would change that.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
 		/// <summary>
 		/// Completa\npreavviso

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.DRIVER
     /// the base class. A new property should follow the same shape: both languages present and Code
     /// equal to the property name.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         /// <summary>
         /// Both language entries hold the same text, so the language choice does not change the

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.DRIVER
     /// LANG_ENG are inherited typed to this key set. The dictionary keys below therefore can't be
     /// mixed with another app's languages.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace DRALETO.Localization.DRIVER
     /// base makes LANG_ITA and LANG_ENG typed to this key set, so texts from another key set cannot
     /// be mixed into these dictionaries.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         #region Mission
         public static LocalizationConfig<DRIVERLocalizationKeys> LABELCODSPEDIZIONIERE

@@ -9,7 +9,7 @@ namespace DRALETO.Localization.DRIVER
     /// name matches its Code string. A new entry has to keep that match, because the UI shows the
     /// Code while callers reach the entry by property name.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
     {
         /// <summary>
         /// Each access to a getter builds a new LocalizationConfig and a new dictionary, so two

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.DRIVER
     /// LocalizationConfig whose Code matches the property name and whose dictionary maps each
     /// language to its text.
     /// </summary>
-    public class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>
+    public partial class DRIVERLocalizationKeys : BaseMobileLocalizationKeys<DRIVERLocalizationKeys>, ILocalizableApplication
     {
         /// <summary>
         /// Read as an expression-bodied property, so the same literal comes back on every read; it

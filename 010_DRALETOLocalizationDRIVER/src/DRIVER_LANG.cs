@@ -1,6 +1,5 @@
 using DRALETO.Localization.Service.Const;
 using Draleto.Common.SystemConst;
-using Draleto.Common.Const;
 
 namespace DRALETO.Localization.DRIVER
 {

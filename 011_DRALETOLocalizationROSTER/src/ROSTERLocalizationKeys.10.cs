@@ -8,7 +8,7 @@ namespace DRALETO.Localization.ROSTER
     /// LANG_ITA from BaseMobileLocalizationKeys; each entry carries only an Italian string, so
     /// nothing else is defined here for other languages.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         #region LABELS
 

@@ -9,7 +9,7 @@ namespace DRALETO.Localization.ROSTER {
     /// every read, so callers never share or mutate a common instance; only the Italian text
     /// (LANG_ITA) is registered for every key.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys> {
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys> {
 
         public static LocalizationConfig<ROSTERLocalizationKeys> SCADUTO {
             get {

@@ -7,7 +7,7 @@ namespace DRALETO.Localization.ROSTER
     /// <summary>
     /// ROSTER LocalizationKeys
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         #region Toast
 

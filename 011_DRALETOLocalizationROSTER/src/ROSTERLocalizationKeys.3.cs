@@ -9,7 +9,7 @@ namespace DRALETO.Localization.ROSTER
     /// class offers finds no entry here. Adding a language means adding a pair to every dictionary
     /// below.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         /// <summary>
         /// Shift date label. All properties follow one pattern: one Italian text plus a code equal

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.ROSTER
     /// text, and a Code equal to the property name. Lookups by code rely on that match, so renaming
     /// a property without also changing its Code string separates the two.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {                
         //Pagine
         public static LocalizationConfig<ROSTERLocalizationKeys> STORICOFERIEJOLLYPAGETITLE
@@ -19,7 +19,7 @@ namespace DRALETO.Localization.ROSTER
                 // the same property never give the same instance. Compare entries by Code, not by
                 // reference.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Archivio Ferie Jolly" }
+            { LANG_ITA, "Archivio Ferie Jolly" }
           }) { Code = "STORICOFERIEJOLLYPAGETITLE" };
             }
         }
@@ -30,7 +30,7 @@ namespace DRALETO.Localization.ROSTER
                 // Only LANG_ITA is filled in. A lookup for any other language finds no entry in
                 // this dictionary.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Residui" }
+            { LANG_ITA, "Residui" }
           }) { Code = "RESIDUI" };
             }
         }
@@ -40,7 +40,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Visualizza i residui per tipo giustificativo" }
+            { LANG_ITA, "Visualizza i residui per tipo giustificativo" }
           }) { Code = "RESIDUIINFO" };
             }
         }
@@ -52,7 +52,7 @@ namespace DRALETO.Localization.ROSTER
                 // RESIDUIPAGETITLE has the same text as RESIDUI but its own code, so the page
                 // title can be reworded without touching other places that use RESIDUI.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Residui" }
+            { LANG_ITA, "Residui" }
           }) { Code = "RESIDUIPAGETITLE" };
             }
         }
@@ -65,7 +65,7 @@ namespace DRALETO.Localization.ROSTER
                 // Field labels start with LABEL. Their Code repeats that prefix, so code lookups
                 // must include it.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-                    { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Data Ritardo" }
+                    { LANG_ITA, "Data Ritardo" }
                 }) { Code = "LABELDATARITARDO" };
             }
         }
@@ -75,7 +75,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-                    { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Turno" }
+                    { LANG_ITA, "Turno" }
                  }) { Code = "LABELTURNO" };
             }
         }
@@ -84,7 +84,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Minuti di ritardo" }
+            { LANG_ITA, "Minuti di ritardo" }
 
           }) { Code = "LABELMINUTIRITARDO" };
             }
@@ -96,7 +96,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Archivio" }
+            { LANG_ITA, "Archivio" }
         
           }) { Code = "PULSANTEARCHIVIO" };
             }
@@ -108,7 +108,7 @@ namespace DRALETO.Localization.ROSTER
                 // The property name says "invia" but the text shown is "Invio". The button caption
                 // comes from this string, not from the name.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Invio" }
+            { LANG_ITA, "Invio" }
 
           }) { Code = "PULSANTEINVIA" };
             }
@@ -118,7 +118,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Verifica Assenze" }
+            { LANG_ITA, "Verifica Assenze" }
 
           }) { Code = "PULSANTEVERIFICAASSENZE" };
             }
@@ -128,7 +128,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Inserisci Malattia" }
+            { LANG_ITA, "Inserisci Malattia" }
 
           }) { Code = "PULSANTEINSERISCIMALATTIA" };
             }
@@ -138,7 +138,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Inserisci Ritardo" }
+            { LANG_ITA, "Inserisci Ritardo" }
 
           }) { Code = "PULSANTEINSERISCIRITARDO" };
             }
@@ -151,7 +151,7 @@ namespace DRALETO.Localization.ROSTER
                 // without a specific entry type. The other PULSANTEINSERISCI keys each name their
                 // own type.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Inserisci Nuovo" }
+            { LANG_ITA, "Inserisci Nuovo" }
 
           }) { Code = "PULSANTEINSERISCI" };
             }
@@ -161,7 +161,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Inserisci Ferie Jolly" }
+            { LANG_ITA, "Inserisci Ferie Jolly" }
 
           }) { Code = "PULSANTEINSERISCIFERIEJOLLY" };
             }
@@ -173,7 +173,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Seleziona il giorno" }
+            { LANG_ITA, "Seleziona il giorno" }
 
           }) { Code = "LABELSELEZIONAGIORNO" };
             }
@@ -188,7 +188,7 @@ namespace DRALETO.Localization.ROSTER
                 // suffix identical to the code used for the entry type so the label can be found
                 // from it.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Addestramento" }
+            { LANG_ITA, "Addestramento" }
 
           }) { Code = "WORKSHEET_TYPE_ADD" };
             }
@@ -198,7 +198,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Fuori roster" }
+            { LANG_ITA, "Fuori roster" }
 
           }) { Code = "WORKSHEET_TYPE_BB" };
             }
@@ -208,7 +208,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Permesso" }
+            { LANG_ITA, "Permesso" }
 
           }) { Code = "WORKSHEET_TYPE_P" };
             }
@@ -218,7 +218,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Malattia" }
+            { LANG_ITA, "Malattia" }
 
           }) { Code = "WORKSHEET_TYPE_M" };
             }
@@ -231,7 +231,7 @@ namespace DRALETO.Localization.ROSTER
                 // returned exactly as written, so any trimming or comparison of the display text
                 // has to account for it.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Turno giornaliero\t" }
+            { LANG_ITA, "Turno giornaliero\t" }
 
           }) { Code = "WORKSHEET_TYPE_G" };
             }
@@ -241,7 +241,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Riposo" }
+            { LANG_ITA, "Riposo" }
 
           }) { Code = "WORKSHEET_TYPE_R" };
             }
@@ -254,7 +254,7 @@ namespace DRALETO.Localization.ROSTER
                 // Code tells them apart, so the displayed label alone cannot tell you which
                 // worksheet type was picked.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Flessibilità" }
+            { LANG_ITA, "Flessibilità" }
 
           }) { Code = "WORKSHEET_TYPE_F" };
             }
@@ -264,7 +264,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Flessibilità" }
+            { LANG_ITA, "Flessibilità" }
 
           }) { Code = "WORKSHEET_TYPE_FG" };
             }
@@ -274,7 +274,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Ferie" }
+            { LANG_ITA, "Ferie" }
 
           }) { Code = "WORKSHEET_TYPE_FER" };
             }
@@ -286,7 +286,7 @@ namespace DRALETO.Localization.ROSTER
                 // WORKSHEET_TYPE_F1 and WORKSHEET_TYPE_F2 share the text "Flessibilità squadra"
                 // but keep separate codes. Changing one text does not change the other.
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Flessibilità squadra" }
+            { LANG_ITA, "Flessibilità squadra" }
 
           }) { Code = "WORKSHEET_TYPE_F1" };
             }
@@ -296,7 +296,7 @@ namespace DRALETO.Localization.ROSTER
             get
             {
                 return new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string> {
-            { ApplicationLang<ROSTERLocalizationKeys>.LANG_ITA, "Flessibilità squadra" }
+            { LANG_ITA, "Flessibilità squadra" }
 
           }) { Code = "WORKSHEET_TYPE_F2" };
             }

@@ -7,7 +7,7 @@ namespace DRALETO.Localization.ROSTER
     /// Each entry pairs a Code with a dictionary of texts per language, and only LANG_ITA is filled
     /// in. A new language needs its own entry added to every dictionary.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
          // Label
 

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.ROSTER
     /// and the other members inherited from BaseMobileLocalizationKeys are typed to
     /// ROSTERLocalizationKeys, and texts from another key set cannot be mixed in.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         #region ERRORMESSAGE CODES
 

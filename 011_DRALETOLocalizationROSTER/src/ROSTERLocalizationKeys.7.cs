@@ -9,7 +9,7 @@ namespace DRALETO.Localization.ROSTER
     /// the returned object affects only its own copy. Repeated reads allocate a new dictionary each
     /// time.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         public static LocalizationConfig<ROSTERLocalizationKeys> FPALREADYINSERTEDFAULT
         {

@@ -8,7 +8,7 @@ namespace DRALETO.Localization.ROSTER
     /// return the same instance. Changes made to a returned config do not carry over to the next
     /// read.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         
         /// <summary>

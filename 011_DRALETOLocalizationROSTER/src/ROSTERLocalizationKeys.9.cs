@@ -7,7 +7,7 @@ namespace DRALETO.Localization.ROSTER
     /// <summary>
     /// Chiavi di localizzazione.
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
     {
         /// <inheritdoc />
         public static LocalizationConfig<ROSTERLocalizationKeys> LABELMANCANZAMANSIONE

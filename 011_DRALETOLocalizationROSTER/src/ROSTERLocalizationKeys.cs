@@ -7,7 +7,7 @@ namespace DRALETO.Localization.ROSTER
     /// <summary>
     /// ROSTER.Localization
     /// </summary>
-    public class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>
+    public partial class ROSTERLocalizationKeys : BaseMobileLocalizationKeys<ROSTERLocalizationKeys>, ILocalizableApplication
     {
         /// <summary>
         /// Fixed identifier for this application; the base class keys its strings by this code, so

@@ -1,8 +1,6 @@
 using System;
 using System.ServiceModel;
-using Draleto.Totem.CTCSAccessService.Core.Bases;
 using Draleto.Totem.CTCSAccessService.Core.DTO;
-using Draleto.Totem.CTCSAccessService.Core.DTO.Enum;
 using Draleto.Totem.CTCSAccessService.Core.DTO.Returns;
 using Draleto.Totem.CTCSAccessService.Core.Enum;
 

@@ -69,7 +69,7 @@ namespace Welratix.Totem.VerificaContenitore.Core.DTO
                 return ErrorCodeEnum.NOARMANAGERMISSING;
             }
 
-            return ErrorCodeEnum.NONE;
+            return ErrorCodeEnum.Succeded;
         }
         #endregion
     }

@@ -293,7 +293,7 @@ namespace DRALETO.Mobile.Trasportatori.Helpers
 
                     if (verificaPreavvisoResult.TryGetValue(id, out VerificaPreavvisoResult itemValue))
                     {
-                        if (itemValue.ErrorCode != Draleto.GateCycle.Core.ErrorCodeEnum.NoError)
+                        if (itemValue.ErrorCode != Draleto.GateCycle.Core.ErrorCodeEnum.Succeded)
                         {
                             item.ErrorCode = itemValue.ErrorCode.ToString();
                             item.ValidityContainerStatus = false;
@@ -307,7 +307,7 @@ namespace DRALETO.Mobile.Trasportatori.Helpers
                     // Jobs with a container code are matched by that code alone.
                     if (verificaPreavvisoResult.TryGetValue(item.ContainerCode, out VerificaPreavvisoResult value))
                     {
-                        if (value.ErrorCode != Draleto.GateCycle.Core.ErrorCodeEnum.NoError)
+                        if (value.ErrorCode != Draleto.GateCycle.Core.ErrorCodeEnum.Succeded)
                         {
                             item.ErrorCode = value.ErrorCode.ToString();
                             item.ValidityContainerStatus = false;

@@ -1,4 +1,4 @@
-namespace DRALETO.Localization.Service.Const.BaseLang
+namespace DRALETO.Localization.Service.Const
 {
   using System.Collections.Generic;
 
