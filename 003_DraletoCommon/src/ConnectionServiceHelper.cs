@@ -236,7 +236,7 @@ namespace Draleto.Common
             DateTime tsAfter = DateTime.Now;
             System.Diagnostics.StackTrace t = new System.Diagnostics.StackTrace();
             System.Diagnostics.StackFrame[] frames = t.GetFrames();
-            AddResponseTimeToManagementList(tsBefore, tsAfter, frames.First().GetMethod().Name);
+            AddResponseTimeToManagementList(tsBefore, tsAfter, frames[1].GetMethod().Name);
         }
 
         protected TReturn Run<TReturn>(Func<TClient, TReturn> action, int callLimit)
@@ -247,7 +247,7 @@ namespace Draleto.Common
             DateTime tsAfter = DateTime.Now;
             System.Diagnostics.StackTrace t = new System.Diagnostics.StackTrace();
             System.Diagnostics.StackFrame[] frames = t.GetFrames();
-            AddResponseTimeToManagementList(tsBefore, tsAfter, frames.First().GetMethod().Name);
+            AddResponseTimeToManagementList(tsBefore, tsAfter, frames[1].GetMethod().Name);
 
             return returnValue;
         }
@@ -262,7 +262,7 @@ namespace Draleto.Common
                 // Checks one idle client per distinct endpoint, so each server is probed once.
                 // Checked-out (null) slots are left out of the probe, but totalClient still counts
                 // them.
-                foreach (var client in clients.Where(t => t.Value != null).GroupBy(t => t.Value.Endpoint).ToDictionary(t => t.Key, t => t.FirstOrDefault()).Select(t => t.Value))
+                foreach (var client in clients.Where(t => t.Value != null).GroupBy(t => t.Value.Endpoint.Address.Uri).ToDictionary(t => t.Key, t => t.FirstOrDefault()).Select(t => t.Value))
                 {
                     var server = client.Value.Endpoint.Address;
                     try
@@ -397,7 +397,7 @@ namespace Draleto.Common
                     // Counts resets per id and records when this reset happened. The next log line
                     // reports the seconds since the previous reset.
                     clientResetStatistics[clientId] = (clientResetStatistics[clientId].Item1 + 1, DateTime.Now);
-                    clientLastCall[nClientId] = DateTime.Now;
+                    clientLastCall[clientId] = DateTime.Now;
 
                     // The new client is stored in clients by AddClient, since the lines below
                     // reach it through clients[clientId].

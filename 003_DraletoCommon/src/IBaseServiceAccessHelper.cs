@@ -10,6 +10,6 @@ namespace Draleto.Common
 	{
 		(int, int) RunIsAliveCheck();
 
-		Queue<(TimeSpan ResponseTime, string EndPoint)> ServiceResponseTimes { get; }
+		Queue<(TimeSpan timespan, string methodName)> ServiceResponseTimes { get; }
 	}
 }

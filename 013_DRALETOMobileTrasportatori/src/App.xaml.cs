@@ -8,12 +8,7 @@ using Xamarin.Forms.Internals;
 using Draleto.Common.Mobile.Code;
 using Draleto.Common.Mobile.Interface;
 using DRALETO.Mobile.Trasportatori.Code;
-using Draleto.Common.Helpers;
-using DRALETO.Mobile.Trasportatori.Code.Network;
 using Draleto.Common.Mobile.Helpers;
-using Draleto.Common.Mobile.Data.TAS;
-using Draleto.Common.Devices.Helpers;
-using Draleto.Common.Devices.Code;
 using DRALETO.Localization.DRIVER;
 using Draleto.Common.Mobile.Model;
 

@@ -9,6 +9,7 @@ using DRALETO.Mobile.Trasportatori.Enums;
 using Application = Android.App.Application;
 using Environment = System.Environment;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DRALETO.Mobile.Trasportatori.Droid.DependecyServices))]
 namespace DRALETO.Mobile.Trasportatori.Droid
 {
     /// <summary>

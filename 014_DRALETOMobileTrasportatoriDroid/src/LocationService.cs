@@ -4,7 +4,7 @@ using AndroidX.Core.Content;
 using DRALETO.Mobile.Trasportatori.Code;
 using Xamarin.Forms;
 
-
+[assembly: Dependency(typeof(DRALETO.Mobile.Trasportatori.Droid.LocationService))]
 namespace DRALETO.Mobile.Trasportatori.Droid
 {
     /// <summary>

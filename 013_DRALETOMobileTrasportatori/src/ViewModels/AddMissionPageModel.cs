@@ -1,10 +1,7 @@
 using System.Text;
-using Draleto.Common.Mobile.Const;
 using Draleto.Common.Mobile.Helpers;
 using Draleto.Common.Mobile.Model;
-using Draleto.Common.DraletoResponse;
 using DRALETO.Localization.DRIVER;
-using DRALETO.TAS.DB2AccessService.Core.RequestObj;
 using DRALETO.TAS.DB2AccessService.Core.ResponseObj;
 using DRALETO.TAS.OracleBackEndService.Core.Enum;
 using Draleto.Common.Mobile.Interface;
@@ -12,10 +9,6 @@ using Xamarin.Forms;
 
 namespace DRALETO.Mobile.Trasportatori.ViewModels
 {
-    using TYPEBOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.TYPEBOOKING;
-    using FROMBOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.FROMBOOKING;
-    using TOBOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.TOBOOKING;
-    using QTABOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.QTABOOKING;
     /// <summary>
     /// View model for adding a mission. The Enable* flags and the ImportAvailable* counts are plain
     /// auto-properties that raise no change notification, so they must be set before the page binds

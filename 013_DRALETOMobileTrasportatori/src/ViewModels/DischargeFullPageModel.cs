@@ -8,9 +8,7 @@ using DRALETO.TAS.OracleBackEndService.Core.Enum;
 
 namespace DRALETO.Mobile.Trasportatori.ViewModels
 {
-    using Draleto.Common.Mobile.ViewModel;
     using DRALETO.Mobile.Trasportatori.Code;
-    using static DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse;
     /// <summary>
     /// View model for discharging full containers. Step 2 starts covered and step 1 starts
     /// uncovered, so the driver must finish step 1 before step 2 opens.

@@ -8,10 +8,6 @@ using DRALETO.TAS.DB2AccessService.Core.ResponseObj;
 
 namespace DRALETO.Mobile.Trasportatori.ViewModels
 {
-    using TYPEBOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.TYPEBOOKING;
-    using FROMBOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.FROMBOOKING;
-    using TOBOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.TOBOOKING;
-    using QTABOOKING = DRALETO.TAS.DB2AccessService.Core.ResponseObj.LoadEmptyResponse.QTABOOKING;
 
     /// <summary>
     /// View model for loading empty containers by quantity. Step 2 starts covered, and the find

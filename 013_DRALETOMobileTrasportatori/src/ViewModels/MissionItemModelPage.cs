@@ -235,12 +235,12 @@ namespace DRALETO.Mobile.Trasportatori.ViewModels
         /// </summary>
         public IEnumerable<JobMissionItemModelPage> JobsImport
         {
-            get => _jobs.Where(t => t.ImportExport == ImportExportEnum.Import);
+            get => _jobs.Where(t => t.ImportExport == ImportExportEnum.IMPORT);
         }
 
         public IEnumerable<JobMissionItemModelPage> JobsExport
         {
-            get => _jobs.Where(t => t.ImportExport == ImportExportEnum.Export);
+            get => _jobs.Where(t => t.ImportExport == ImportExportEnum.EXPORT);
         }
 
         public bool TasButtonEnabled {

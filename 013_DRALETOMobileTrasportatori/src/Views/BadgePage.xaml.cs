@@ -15,13 +15,11 @@ using Newtonsoft.Json;
 using Draleto.Common.Service;
 using Draleto.Common.Mobile.Code;
 using Draleto.Common.Mobile.Helpers;
-using Draleto.Common.Mobile.Constants;
 using System.Reflection.Emit;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using Draleto.Common.Mobile.Extensions;
 using DRALETO.Mobile.Trasportatori.CustomRenderer;
 using DRALETO.Localization.DRIVER;
 using DRALETO.TAS.OracleBackEndService.Core.ResponseTypes;

@@ -194,8 +194,8 @@ namespace DRALETO.Mobile.Trasportatori.Views
             var token = dependencyServices.GetValueForKey("TOKEN", TypeCode.String) as string;
             var response = await
                 HttpHelper.GET<ReservationOpenResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl +
-                  $"TASOracle/HasReservationOpen", token, faultCode: false);
-            // Null covers both "no open reservation" and a failed call (faultCode: false), and
+                  $"TASOracle/HasReservationOpen", token, displayDefaultMessageOnError: false);
+            // Null covers both "no open reservation" and a failed call (displayDefaultMessageOnError: false), and
             // callers treat both alike.
             return response?.Value;
 
@@ -272,7 +272,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
             var baseUrl = GlobalObs.BaseUrl;
             var token = dependencyServices.GetValueForKey("TOKEN", TypeCode.String) as string;
             await HttpHelper.HttpRequest<BoolResponse, DRIVERLocalizationKeys>(this, baseUrl + "TOTEMOracle/GetIfPreavvisoWithNDVexists", HttpRequestTypeEnum.GET, null,
-                    token, OnSuccessCheckMandatoryNDV, faultCode: false);
+                    token, OnSuccessCheckMandatoryNDV, displayDefaultMessageOnError: false);
 
         }
 
@@ -332,7 +332,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
 
             await HttpHelper.HttpRequest<Task, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TASOracle/SetRootingPermissionStatistics",
                     HttpRequestTypeEnum.POST, new StringContent(jsonObj, Encoding.UTF8, "application/json"), dependencyServices.GetValueForKey("TOKEN", TypeCode.String) as string,
-                    faultCode: false);
+                    displayDefaultMessageOnError: false);
         }
 
         private async Task CheckRootinPermission()
@@ -370,7 +370,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
             // The badge reset is skipped while a token is still waiting to be sent, or when there
             // is no FCM token or login token.
             if (!string.IsNullOrEmpty(tokenFCM) && !flagSendToken && token != null)
-                await HttpHelper.GET<string, DRIVERLocalizationKeys>(null, GlobalObs.BaseUrl + "DeviceToken/ResetBadgeCounter/" + tokenFCM + "/" + platform, token, OnSuccessResetBadge, faultCode: false);
+                await HttpHelper.GET<string, DRIVERLocalizationKeys>(null, GlobalObs.BaseUrl + "DeviceToken/ResetBadgeCounter/" + tokenFCM + "/" + platform, token, OnSuccessResetBadge, displayDefaultMessageOnError: false);
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
             // have passed.
             if (DateTime.Now > lastUpdate.AddMinutes((int)pollingTime))
             {
-                await HttpHelper.GET<List<SystemSettingDTO>, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "SystemSettings", null, OnSuccessLoadingSettings, faultCode: false);
+                await HttpHelper.GET<List<SystemSettingDTO>, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "SystemSettings", null, OnSuccessLoadingSettings, displayDefaultMessageOnError: false);
             }
         }
 
@@ -567,7 +567,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
                 var jsonObj = JsonConvert.SerializeObject(deviceTokenDTO);
                 await HttpHelper.POSTAsync<DeviceTokenDTO, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "DeviceToken/InsertResetToken",
                     new StringContent(jsonObj, Encoding.UTF8, "application/json"), dependecyObj.GetValueForKey("TOKEN",
-                TypeCode.String) as string, OnSuccesInsertToken, faultCode: false);
+                TypeCode.String) as string, OnSuccesInsertToken, displayDefaultMessageOnError: false);
             }
         }
 
@@ -598,7 +598,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
                 // The timestamp is saved before the request is made, so a failed request is not
                 // retried until the next interval ends.
                 await dependencyServices.SaveValueForKey("LASTSTRINGUPDATE", DateTime.Now.ToString());
-                await HttpHelper.GET<StringDTO, DRIVERLocalizationKeys>(null, uri, null, StringReceived, faultCode: false);
+                await HttpHelper.GET<StringDTO, DRIVERLocalizationKeys>(null, uri, null, StringReceived, displayDefaultMessageOnError: false);
             }
         }
 

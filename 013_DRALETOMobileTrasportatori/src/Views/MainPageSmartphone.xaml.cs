@@ -3,15 +3,12 @@ using System.Collections.ObjectModel;
 using Xamarin.Forms;
 
 using Draleto.Common;
-using Draleto.Common.Devices.Helpers;
 using Draleto.Common.Mobile.Code;
 using Draleto.Common.Mobile.Helpers;
 using Draleto.Common.Mobile.Model;
-using Draleto.Common.Mobile.ViewModel;
 
 using DRALETO.Localization.DRIVER;
 using DRALETO.Mobile.Trasportatori.Code;
-using DRALETO.Mobile.Trasportatori.Code.Network;
 
 namespace DRALETO.Mobile.Trasportatori.Views
 {

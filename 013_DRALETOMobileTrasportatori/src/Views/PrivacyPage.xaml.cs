@@ -1,9 +1,7 @@
 using Draleto.Common.Mobile.Presentation;
 using Draleto.Common.Mobile.Helpers;
 using Draleto.Common.Mobile.ViewContent;
-using Draleto.Common.Mobile.Services;
 using DRALETO.Localization.DRIVER;
-using DRALETO.Mobile.Trasportatori.Services.BusyOperation;
 using DRALETO.Mobile.Trasportatori.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using DRALETO.Mobile.Trasportatori.Services;
 using DRALETO.Mobile.Trasportatori.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

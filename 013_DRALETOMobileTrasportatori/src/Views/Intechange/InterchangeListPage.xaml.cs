@@ -20,6 +20,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using Draleto.Common.Service;
 using Plugin.Connectivity.Abstractions;
+using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using System.Threading.Tasks;
 
@@ -43,7 +44,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Intechange
 		{
 			base.OnAppearing();
 
-			Page.SetUseSafeArea(On<iOS>(), true);
+			Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.SetUseSafeArea(On<iOS>(), true);
 			// The animation is rebuilt on every appearing because it captures the current
 			// msgRefreshStack.
 			animationFadeIn = new Animation(d => msgRefreshStack.HeightRequest = d, 0, 100, Easing.SpringOut);

@@ -7,6 +7,7 @@ using DRALETO.Localization.DRIVER;
 using Draleto.Common.Mobile.Code;
 using Draleto.Common.Mobile.Helpers;
 using Draleto.Totem.OracleAccessService.Core.OSO;
+using Draleto.Common.Service;
 using DRALETO.Mobile.Trasportatori.Code;
 using System.Net.Http;
 using System.Text;
@@ -270,8 +271,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
                     await Navigation.PushAsync(new DRALETO.Mobile.Trasportatori.Views.OneStopOffice.VolantinoPage());
                 else
                 {
-                    await HttpHelper.GET<OneStopOfficeAccessInfoResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/RequireOneStopOfficeAccess", GlobalObs.LoggedUser.AuthToken, OnSuccess,
-                        showLoadingOverlay: false);
+                    await HttpHelper.GET<OneStopOfficeAccessInfoResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/RequireOneStopOfficeAccess", GlobalObs.LoggedUser.AuthToken, OnSuccess);
                 }
             }
             ctx.ActivityVisibility = false;
@@ -334,7 +334,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
                 var authenticationToken = (string)DependencyServices.GetValueForKey("TOKEN", TypeCode.String) ?? string.Empty;
                 // The void call returns the new access status, so OnSuccess redraws the screen
                 // straight away.
-                await HttpHelper.GET<OneStopOfficeAccessInfoResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/VoidOneStopOfficeAccess", authenticationToken, OnSuccess, showLoadingOverlay: false);
+                await HttpHelper.GET<OneStopOfficeAccessInfoResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/VoidOneStopOfficeAccess", authenticationToken, OnSuccess);
                 ctx.ActivityVisibility = false;
             }
         }
@@ -375,7 +375,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
 
         private async Task GetLockedAreas()
         {
-            await HttpHelper.GET<LockedAreaInfoDTOResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/LockedAreas", authenticationToken, OnSuccessGetLockedAreas, showLoadingOverlay: false);
+            await HttpHelper.GET<LockedAreaInfoDTOResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/LockedAreas", authenticationToken, OnSuccessGetLockedAreas);
             ctx.ActivityVisibility = false;
         }
 
@@ -417,7 +417,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
             var downloadContent = JsonConvert.SerializeObject(new PresenceConfirmationDTO { Presence = presence});
 
             await HttpHelper.POSTAsync<VoidResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/ConfirmPresenceOSOAccessQueue",
-                    new StringContent(downloadContent, Encoding.UTF8, "application/json"), authenticationToken, showLoadingOverlay: false);
+                    new StringContent(downloadContent, Encoding.UTF8, "application/json"), authenticationToken);
 
             ctx.ActivityVisibility = false;
             GetOneStopOfficeAccessInfo();

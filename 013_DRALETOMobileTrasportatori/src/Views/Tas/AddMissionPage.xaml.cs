@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using DRALETO.Mobile.Trasportatori.Code;
-using DRALETO.Mobile.Trasportatori.Driver.DTO;
 using DRALETO.Mobile.Trasportatori.Helpers;
 using DRALETO.Mobile.Trasportatori.ViewModels;
 using DRALETO.Mobile.Trasportatori.WebAPI.DTO;
@@ -16,8 +15,6 @@ using Draleto.Common.Mobile.Interface;
 using static Draleto.Common.Mobile.Code.GlobalObs;
 using DRALETO.Localization.Service.Const;
 using Draleto.Common.Service;
-using DRALETO.TAS.OracleBackEndService.Core.TecnoWeb.Model;
-using DRALETO.Mobile.Trasportatori.WebAPI.DTO.Enum;
 using System.Threading.Tasks;
 using Draleto.Totem.OracleAccessService.Core.Totem;
 
@@ -198,7 +195,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                         // The page is saved before the mission call for the same reason as before
                         // navigation.
                         NavigationHelper.SaveInstancePage<AddMissionPage>(this);
-                        await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.Import, FullEmptyEnum.Full);
+                        await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.IMPORT, FullEmptyEnum.FULL);
                     }
                 }
 
@@ -218,7 +215,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             ctx.ActivityVisibility = true;
             NavigationHelper.SaveInstancePage<AddMissionPage>(this);
-            await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.Import, FullEmptyEnum.Empty);
+            await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.IMPORT, FullEmptyEnum.EMPTY);
         }
 
         private async void ProseguiScaricoVuoti_Tapped()
@@ -231,7 +228,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
             ctx.ActivityVisibility = true;
             NavigationHelper.SaveInstancePage<AddMissionPage>(this);
             // Same as empty collection except for the direction, which is Export here.
-            await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.Export, FullEmptyEnum.Empty);
+            await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.EXPORT, FullEmptyEnum.EMPTY);
         }
 
         async Task DisplayNOInsertOnGateAlert()
@@ -345,7 +342,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
                     ctx.ActivityVisibility = true;
                     NavigationHelper.SaveInstancePage<AddMissionPage>(this);
-                    await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.Import, FullEmptyEnum.Full, pin: ctx.Pin);
+                    await MissionHelper.CreateUpdateMission<AddMissionPageModel>(this, ctx, ImportExportEnum.IMPORT, FullEmptyEnum.FULL, pin: ctx.Pin);
                 }
                 else
                 {

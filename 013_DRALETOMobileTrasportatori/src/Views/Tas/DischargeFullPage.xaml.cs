@@ -152,7 +152,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 					NavigationHelper.SaveInstancePage<DischargeFullPage>(this);
 					ctx.ActivityVisibility = true;
 					// This page always creates an Export, Full mission.
-					await MissionHelper.CreateUpdateMission(this, ctx, ImportExportEnum.Export, FullEmptyEnum.Full);
+					await MissionHelper.CreateUpdateMission(this, ctx, ImportExportEnum.EXPORT, FullEmptyEnum.FULL);
 					ctx.ActivityVisibility = false;
 				}
 				else

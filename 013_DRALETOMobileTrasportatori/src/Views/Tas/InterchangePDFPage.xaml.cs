@@ -53,7 +53,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
             await HttpHelper.GET<ZPreavvisoFileRepsonse, DRIVERLocalizationKeys>(
              null,
              url,
-             Xamarin.Forms.DependencyService.Get<Draleto.Common.Mobile.Interface.IDependecyServices>().GetValueForKey("TOKEN") as string,
+             Xamarin.Forms.DependencyService.Get<Draleto.Common.Mobile.Interface.IDependecyServices>().GetValueForKey("TOKEN", TypeCode.String) as string,
              OnSuccessLoadDocument,
              OnFail);
             // Runs only after GET and its callback finish, so the indicator stays up while the

@@ -138,7 +138,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                     }
                     else
                     {
-                        LogHelper.Write(LogType.ERROR,
+                        LogHelper.Write(LogType.Error,
                             $"LoadEmptyQtyPage",
                             $"Tipologia container non censita [{item.CombinationType}]",
                             string.Empty, GlobalObs.LoggedUser != null ? GlobalObs.LoggedUser.Matricola : string.Empty);
@@ -241,7 +241,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                 {
                     ctx.ActivityVisibility = true;
                     // The page instance is saved before the mission call, which may navigate away.
-                    NavigationHelper.SaveInstancePage(this);
+                    NavigationHelper.SaveInstancePage<LoadEmptyQtyPage>(this);
                     await MissionHelper.CreateUpdateMission(this, ctx, ImportExportEnum.IMPORT, FullEmptyEnum.EMPTY, ctx.PickerTypeContainerItemSelected, null);
                 }
                 else

@@ -16,7 +16,6 @@ using Draleto.Totem.OracleAccessService.Core.Totem;
 
 using DRALETO.Localization.DRIVER;
 using DRALETO.Localization.Service.Const;
-using DRALETO.Mobile.Trasportatori.Contracts;
 using DRALETO.Mobile.Trasportatori.Helpers;
 using DRALETO.Mobile.Trasportatori.ViewModels;
 using DRALETO.Mobile.Trasportatori.WebAPI.DTO;
@@ -79,10 +78,10 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             await HttpHelper.GET<BookingInfoResponse, DRIVERLocalizationKeys>
             (
-                page: this,
-                ressourceUriString: GlobalObs.BaseUrl + "TASOracle/GetBookingCombinationInfo/" + bookingReference,
-                token: token,
-                success: async s =>
+                sender: this,
+                Uri: GlobalObs.BaseUrl + "TASOracle/GetBookingCombinationInfo/" + bookingReference,
+                Token: token,
+                onSuccess: async s =>
                 {
                     if (s.Success && s.Value.Any())
                     {
@@ -92,7 +91,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                         avaiability = s.Value.SingleOrDefault(t => t.CombinationType == type).Quantity;
                     }
                 },
-                fail: null,
+                onFail: null,
                 false
             );
 
@@ -130,9 +129,9 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
                     var availableJobRes = await HttpHelper.GET<PreavvisoAvailableLoadResponse, DRIVERLocalizationKeys>
                     (
-                        page: this,
-                        ressourceUriString: GlobalObs.BaseUrl + $"TASOracle/PreavvisoJobAvailableType?missionID={ctx.Id}",
-                        token: token
+                        sender: this,
+                        Uri: GlobalObs.BaseUrl + $"TASOracle/PreavvisoJobAvailableType?missionID={ctx.Id}",
+                        Token: token
                     );
 
                     // Opening the add page only makes sense when at least one of the five job
@@ -214,9 +213,9 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             BoolResponse resTarga = await HttpHelper.GET<BoolResponse, DRIVERLocalizationKeys>
                                                         (
-                                                            page: this,
-                                                            ressourceUriString: GlobalObs.BaseUrl + $"TOTEMOracle/CheckTargaAttivaForMission/{ctx.Id}",
-                                                            token: token
+                                                            sender: this,
+                                                            Uri: GlobalObs.BaseUrl + $"TOTEMOracle/CheckTargaAttivaForMission/{ctx.Id}",
+                                                            Token: token
                                                         );
 
             if (!resTarga.Success)
@@ -239,10 +238,10 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             await HttpHelper.GET<BoolResponse, DRIVERLocalizationKeys>
             (
-                page: this,
-                ressourceUriString: GlobalObs.BaseUrl + $"TASOracle/IsFullAutomated/{ctx.Id}",
-                token: token,
-                success: async s =>
+                sender: this,
+                Uri: GlobalObs.BaseUrl + $"TASOracle/IsFullAutomated/{ctx.Id}",
+                Token: token,
+                onSuccess: async s =>
                 {
                     if (s.Success)
                     {
@@ -294,10 +293,10 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                                 {
                                     await HttpHelper.GET<BoolResponse, DRIVERLocalizationKeys>
                                     (
-                                        page: this,
-                                        ressourceUriString: GlobalObs.BaseUrl + $"TASOracle/EnableMonitoring/{ctx.Id}",
-                                        token: token,
-                                        success: async res =>
+                                        sender: this,
+                                        Uri: GlobalObs.BaseUrl + $"TASOracle/EnableMonitoring/{ctx.Id}",
+                                        Token: token,
+                                        onSuccess: async res =>
                                         {
                                             if (!res.Value)
                                             {
@@ -306,7 +305,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                                                                LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRALETO.Localization.Service.Const.BaseMobileLocalizationKeys<DRIVERLocalizationKeys>.OK));
                                             }
                                         },
-                                        fail: async exMessage =>
+                                        onFail: async exMessage =>
                                         {
                                             // A failed EnableMonitoring call still ends on the
                                             // booking alert, which itself pops to root, so the
@@ -382,9 +381,9 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
         private async System.Threading.Tasks.Task<bool> CheckAlreadyMonitored(string token)
         {
             var response = await HttpHelper.GET<BoolResponse, DRIVERLocalizationKeys>(
-                                                        page: this,
-                                                        ressourceUriString: GlobalObs.BaseUrl + $"TASOracle/CheckAlreadyMonitored/{ctx.Id}",
-                                                        token: token
+                                                        sender: this,
+                                                        Uri: GlobalObs.BaseUrl + $"TASOracle/CheckAlreadyMonitored/{ctx.Id}",
+                                                        Token: token
                                                     );
 
 
@@ -407,9 +406,9 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
             string token = dependecyObj.GetValueForKey("TOKEN", TypeCode.String) as string;
 
             var res = await HttpHelper.GET<TC_ELIMINA_CODEDTO, DRIVERLocalizationKeys>(
-                                                    page: this,
-                                                    ressourceUriString: GlobalObs.BaseUrl + $"TASOracle/MakeReservation/{ctx.Id}",
-                                                    token: token
+                                                    sender: this,
+                                                    Uri: GlobalObs.BaseUrl + $"TASOracle/MakeReservation/{ctx.Id}",
+                                                    Token: token
                                                 );
 
             return res;

@@ -1,5 +1,7 @@
 using AutoMapper;
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Draleto.Common.Mobile.Code;
@@ -52,6 +54,18 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
             BindingContext = d;
             return Task.CompletedTask;
         }
+
+        /// <summary>
+        /// The jobs of a mission become its job rows.
+        /// </summary>
+        private static void ConfigureJobs(IMemberConfigurationExpression<TruckMission, MissionItemModelPage, IEnumerable<JobMissionItemModelPage>> opt)
+            => opt.MapFrom(src => src.Jobs);
+
+        /// <summary>
+        /// The missions of the response become the rows of the list.
+        /// </summary>
+        private static void ConfigureListItems(IMemberConfigurationExpression<TruckMissionsResponse, MissionsPageModel, ObservableCollection<MissionItemModelPage>> opt)
+            => opt.MapFrom(src => src.Value);
 
         protected override async void OnAppearing()
         {

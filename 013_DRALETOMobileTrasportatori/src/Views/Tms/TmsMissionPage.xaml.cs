@@ -51,7 +51,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tms
                     {
                         // For a job with status EXECUTED, the localized no-position label is shown
                         // in place of its position.
-                        string posizione = item.Status == DRALETO.TAS.OracleBackEndService.Core.Enum.TMSStatus.EXECUTED ?
+                        string posizione = item.Status == DRALETO.TAS.OracleBackEndService.Core.Enum.TMSStatus.EXE ?
                             LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.NOPOSITIONLABEL) :
                             item.Position;
 

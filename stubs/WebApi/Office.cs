@@ -1,0 +1,163 @@
+// Stands in for the terminal's backend web API: the One Stop Office access queue, the counter
+// tickets, the home-menu checks and the operator calls that play the office's side.
+using System;
+using System.Linq;
+using System.Text;
+using Draleto.Common.Service;
+using Draleto.Totem.OracleAccessService.Core.OSO;
+using DRALETO.Mobile.Trasportatori.WebAPI.DTO;
+using DRALETO.TAS.OracleBackEndService.Core.ResponseTypes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using static DRALETO.Stubs.WebApi.Wire;
+
+namespace DRALETO.Stubs.WebApi
+{
+    public static partial class Endpoints
+    {
+        public static void MapOffice(WebApplication app)
+        {
+            // E12: also sent with no token; true unless a known driver has no voyage at all.
+            app.Anon("/TOTEMOracle/GetIfPreavvisoWithNDVexists", c =>
+            {
+                int? badge = BadgeOf(c);
+                bool voyage = badge == null || S.Missions.Any(m => m.IdBadge == badge) || S.Seed.TmsMissions.Any(t => t.IdBadge == badge);
+                return new BoolResponse { Value = voyage }.Ok();
+            });
+
+            app.Get("/TASOracle/HasReservationOpen", (c, badge) => new ReservationOpenResponse { Value = S.OpenTicket(badge) }.Ok());
+
+            app.Get("/TASOracle/MakeReservation/{id}", (c, badge) => S.IssueTicket(badge, Pi(c, "id")));
+
+            app.Get("/TOTEMOracle/OneStopOfficeAccessInfo", (c, badge) => new OneStopOfficeAccessInfoResponse { Value = S.Access(badge) }.Ok());
+
+            // E39: joins the queue unless already in it.
+            app.Get("/TOTEMOracle/RequireOneStopOfficeAccess", (c, badge) =>
+            {
+                var a = S.Access(badge);
+                if (a.Status == OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR || a.Status == OneStopOfficeAccessInfoEnum.CALLED_SERVICE
+                    || a.Status == OneStopOfficeAccessInfoEnum.COMPLETING || a.Status == OneStopOfficeAccessInfoEnum.NONE)
+                {
+                    a.Id = S.NextOso++;
+                    a.Status = OneStopOfficeAccessInfoEnum.CALLED_BOOKING;
+                    a.QueueNum = S.NextQueueNum++;
+                    a.StartOSOSessionValidity = a.EndOSOSessionValidity = null;
+                    Console.WriteLine($"OSO badge {badge}: queued as number {a.QueueNum}");
+                }
+                return new OneStopOfficeAccessInfoResponse { Value = S.Access(badge) }.Ok();
+            });
+
+            app.Get("/TASOracle/GetVolantinoAdSPFile", (c, badge) =>
+            {
+                var leaflet = S.Seed.Leaflet.FirstOrDefault(l => string.Equals(l.Key, Q(c, "lang"), StringComparison.OrdinalIgnoreCase)).Value;
+                return Encoding.UTF8.GetBytes(leaflet ?? S.Seed.Leaflet.First().Value);
+            });
+
+            app.Get("/TOTEMOracle/VoidOneStopOfficeAccess", (c, badge) =>
+            {
+                var a = S.Access(badge);
+                a.Status = OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR;
+                a.StartOSOSessionValidity = a.EndOSOSessionValidity = null;
+                return new OneStopOfficeAccessInfoResponse { Value = S.Access(badge) }.Ok();
+            });
+
+            // E42: the answer to GATECYCLE_ERROR; present keeps the place, absent leaves the queue.
+            app.Post<PresenceConfirmationDTO>("/TOTEMOracle/ConfirmPresenceOSOAccessQueue", (c, badge, d) =>
+            {
+                var a = S.Access(badge);
+                if (a.Status != OneStopOfficeAccessInfoEnum.GATECYCLE_ERROR)
+                    return new VoidResponse().Fail("No presence confirmation is pending");
+                a.Status = d?.Presence == true
+                    ? (S.BeforePresence.TryGetValue(badge, out var before) ? before : OneStopOfficeAccessInfoEnum.CALLED_BOOKING)
+                    : OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR;
+                return new VoidResponse().Ok();
+            });
+
+            app.Get("/TOTEMOracle/LockedAreas", (c, badge) => new LockedAreaInfoDTOResponse { Value = S.Seed.LockedAreas }.Ok());
+
+            // E44: Order is how many tickets of the queue will be called first; 0 once called.
+            app.Get("/TOTEMOracle/EstimatiedQueuePosition", (c, badge) =>
+            {
+                var t = S.OpenTicket(badge);
+                if (t == null)
+                    return new OrderedTicketResponse().Fail("No open ticket");
+                int order = t.NUM_SPORTELLO != null ? 0 : S.Tickets.Count(o => o.Ticket.DATAORA_FIN == null && o.Ticket.NUM_SPORTELLO == null
+                                                                                && o.Ticket.TIPO_CODA == t.TIPO_CODA && o.Ticket.NUM_CODA < t.NUM_CODA);
+                return new OrderedTicketResponse
+                {
+                    Value = new OrderedTicketDTO { Order = order, Queue = t.TIPO_CODA, QueueNumber = t.NUM_CODA ?? 0, BadgeNumber = badge, CellNum = S.Person(badge)?.MobileNumber }
+                }.Ok();
+            });
+
+            // E45: the tickets now called to a counter.
+            app.Get("/TOTEMOracle/CurrentTicketStatus", (c, badge) => new CurrentTicketStatusResponse
+            {
+                Value = S.Tickets.Select(o => o.Ticket).Where(t => t.DATAORA_FIN == null && t.NUM_SPORTELLO != null)
+                    .Select(t => new CurrentTicketStatusDTO { Queue = t.TIPO_CODA, QueueNumber = t.NUM_CODA.ToString(), Open = true, SportelloNum = t.NUM_SPORTELLO.Value, LastUpdate = t.DATAORA_CALL ?? t.DATAORA_INI })
+                    .ToList()
+            }.Ok());
+
+            app.Get("/TOTEMOracle/VoidCurrentRequest", (c, badge) =>
+            {
+                Close(badge, "CANCELLED");
+                return new BoolResponse { Value = S.OpenTicket(badge) == null }.Ok();
+            });
+
+            // The office side (README.md): POST /operator/oso/{badge}/{step}, step being a status
+            // name, COUNTER (?counter=N calls the open ticket to counter N) or CLOSE.
+            app.MapPost("/operator/oso/{badge}/{step}", (HttpContext c) => Locked(() =>
+            {
+                int badge = Pi(c, "badge");
+                string step = P(c, "step").ToUpperInvariant();
+                if (S.Person(badge) == null)
+                    return Results.NotFound($"Badge {badge} is not known");
+                var a = S.Access(badge);
+                if (step == "COUNTER")
+                {
+                    var t = S.OpenTicket(badge);
+                    if (t == null)
+                        return Results.Conflict($"Badge {badge} has no open ticket");
+                    t.NUM_SPORTELLO = byte.TryParse(Q(c, "counter"), out byte n) ? n : (byte)1;
+                    t.DATAORA_CALL = DateTime.Now;
+                    t.STATO_CODA = "CALLED";
+                }
+                else if (step == "CLOSE")
+                {
+                    Close(badge, "SERVED");
+                    a.Status = OneStopOfficeAccessInfoEnum.CALLED_SERVICE;
+                }
+                else if (Enum.TryParse(step, true, out OneStopOfficeAccessInfoEnum status))
+                {
+                    if (status == OneStopOfficeAccessInfoEnum.GATECYCLE_ERROR)
+                        S.BeforePresence[badge] = a.Status;
+                    if (status == OneStopOfficeAccessInfoEnum.CALLED_STEP1)
+                    {
+                        a.StartOSOSessionValidity = DateTime.Now;
+                        a.EndOSOSessionValidity = DateTime.Now.AddMinutes(S.Seed.OsoStepMinutes);
+                    }
+                    if (status == OneStopOfficeAccessInfoEnum.CONFIRMED_BOOKING || status == OneStopOfficeAccessInfoEnum.LEAVING_OSO_ACCESS)
+                        S.IssueTicket(badge, null);
+                    a.Status = status;
+                }
+                else
+                {
+                    return Results.BadRequest($"Unknown step {step}");
+                }
+                Console.WriteLine($"OSO badge {badge}: {step}");
+                return new { Status = S.Access(badge).Status.ToString(), Access = S.Access(badge), Ticket = S.OpenTicket(badge) };
+            }));
+
+            app.MapGet("/operator/oso", () => Locked(() => S.Oso.Select(o => new { Badge = o.Key, Status = S.Access(o.Key).Status.ToString(), Access = S.Access(o.Key), Ticket = S.OpenTicket(o.Key) }).ToList()));
+        }
+
+        private static void Close(int badge, string state)
+        {
+            var t = S.OpenTicket(badge);
+            if (t != null)
+            {
+                t.DATAORA_FIN = DateTime.Now;
+                t.STATO_CODA = state;
+            }
+        }
+    }
+}
