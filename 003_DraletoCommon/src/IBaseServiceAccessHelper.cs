@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Draleto.Common
 {
 	/// <summary>
-	/// Runs liveness checks and records the response time of each endpoint.
+	/// Runs liveness checks and records the response time of each call.
 	/// </summary>
 	public interface IBaseServiceAccessHelper
 	{

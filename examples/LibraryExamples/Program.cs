@@ -188,8 +188,9 @@ namespace DRALETO.Examples
             var container = new ContainerInfoDTO { Iso = " 22G1" + Environment.NewLine, Length = "40", Height = "8.6", Type = "DV" };
             Console.WriteLine($"ContainerInfoDTO: Iso [{container.Iso}] LenghtAsDecimal {container.LenghtAsDecimal} HeightAsDecimal {container.HeightAsDecimal}");
             CultureInfo.CurrentCulture = new CultureInfo("it-IT");
-            Console.WriteLine($"ContainerInfoDTO under it-IT: HeightAsDecimal of \"8.6\" {container.HeightAsDecimal}");
+            decimal italianHeight = container.HeightAsDecimal;
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            Console.WriteLine($"ContainerInfoDTO under it-IT (\".\" groups digits): HeightAsDecimal of \"8.6\" {italianHeight}");
             string md5 = container.MD5;
             container.Height = "9.6";
             Console.WriteLine($"Md5Signed.MD5: {md5}; after Height \"9.6\": {container.MD5}");

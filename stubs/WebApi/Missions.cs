@@ -43,7 +43,7 @@ namespace DRALETO.Stubs.WebApi
             });
 
             app.Get("/TOTEMOracle/CheckPinSvincoloRequired", (c, badge) =>
-                new BoolResponse { Value = S.Container(Q(c, "idContenitore"))?.Pin != null }.Ok());
+                Bool(S.Container(Q(c, "idContenitore"))?.Pin != null));
 
             app.Get("/TOTEMOracle/CheckPinSvincolo", (c, badge) =>
             {
@@ -63,7 +63,7 @@ namespace DRALETO.Stubs.WebApi
                     LicensePlate = d.NewLincesePlate?.Trim(),
                     DrivingLicence = person?.DrivingLicence,
                     IdBadge = badge,
-                    Jobs = (d.Value ?? new List<JobDTO>()).Select(ToJob).ToList(),
+                    Jobs = (d.Value ?? new()).Select(ToJob).ToList(),
                     LastChange = DateTime.Now,
                     LastChangeUser = badge.ToString()
                 };
@@ -78,7 +78,7 @@ namespace DRALETO.Stubs.WebApi
                 var m = S.Mission(badge, d.Id);
                 if (m == null)
                     return Results.NotFound();
-                var jobs = (d.Value ?? new List<JobDTO>()).Select(ToJob).ToList();
+                var jobs = (d.Value ?? new()).Select(ToJob).ToList();
                 if (!jobs.All(j => j.StatusOk))
                 {
                     var failed = Clone(m);
@@ -102,7 +102,7 @@ namespace DRALETO.Stubs.WebApi
                     S.Flags.Remove(m.Id);
                     S.Monitored.Remove(m.Id);
                 }
-                return new BoolResponse { Value = m != null }.Ok();
+                return Bool(m != null);
             });
 
             // E23: jobs with a container are keyed by its code, the others by
@@ -136,7 +136,7 @@ namespace DRALETO.Stubs.WebApi
                 m.IdBadge = d.BadgeId ?? badge;
                 m.RowVersion++;
                 m.LastChange = DateTime.Now;
-                return new BoolResponse { Value = true }.Ok();
+                return Bool(true);
             });
 
             // E25: a plate is active when its truck is inside (a TMS mission) or another mission
@@ -146,10 +146,9 @@ namespace DRALETO.Stubs.WebApi
                 var m = S.Mission(badge, Pi(c, "id"));
                 if (m == null)
                     return new BoolResponse { Value = false }.Fail("Mission not found");
-                Func<string, bool> same = p => string.Equals(p, m.LicensePlate, StringComparison.OrdinalIgnoreCase);
-                bool active = S.Seed.TmsMissions.Any(t => same(t.LicensePlate))
-                              || S.Missions.Any(o => o.Id != m.Id && same(o.LicensePlate) && S.Flags.ContainsKey(o.Id));
-                return new BoolResponse { Value = active }.Ok();
+                bool active = S.Seed.TmsMissions.Any(t => Eq(t.LicensePlate, m.LicensePlate))
+                              || S.Missions.Any(o => o.Id != m.Id && Eq(o.LicensePlate, m.LicensePlate) && S.Flags.ContainsKey(o.Id));
+                return Bool(active);
             });
 
             // E26: true when every job completes with no office step; otherwise ErrorMessage lists
@@ -167,7 +166,7 @@ namespace DRALETO.Stubs.WebApi
                 bool full = pieces.All(p => p == "FULL");
                 if (full)
                     S.Flags[m.Id] = "0";
-                return new BoolResponse { Value = full }.Ok(full ? string.Empty : string.Join("|", pieces.Where(p => p != "FULL")));
+                return Bool(full, full ? string.Empty : string.Join("|", pieces.Where(p => p != "FULL")));
             });
 
             // E14: "0" (processing) until read once, then "1" (the pre-advice is valid).
@@ -182,10 +181,10 @@ namespace DRALETO.Stubs.WebApi
             });
 
             app.Get("/TASOracle/CheckAlreadyMonitored/{id}", (c, badge) =>
-                new BoolResponse { Value = S.Monitored.Contains(Pi(c, "id")) }.Ok());
+                Bool(S.Monitored.Contains(Pi(c, "id"))));
 
             app.Get("/TASOracle/EnableMonitoring/{id}", (c, badge) =>
-                new BoolResponse { Value = S.Mission(badge, Pi(c, "id")) != null && S.Monitored.Add(Pi(c, "id")) }.Ok());
+                Bool(S.Mission(badge, Pi(c, "id")) != null && S.Monitored.Add(Pi(c, "id"))));
 
             app.Get("/TASOracle/GetForwarder/{query?}", (c, badge) => new ForwarderResponse
             {
@@ -198,7 +197,7 @@ namespace DRALETO.Stubs.WebApi
                 string reference = Q(c, "bookingReference") is string q && q != string.Empty ? q : P(c, "reference");
                 var rows = (S.Booking(reference) ?? new List<BookingInfo>()).Select(Clone).ToList();
                 foreach (var r in rows)
-                    r.Quantity -= S.Missions.SelectMany(m => m.Jobs).Count(j => string.Equals(j.Booking, reference.Trim(), StringComparison.OrdinalIgnoreCase) && j.ContainerType == r.CombinationType);
+                    r.Quantity -= S.Missions.SelectMany(m => m.Jobs).Count(j => Eq(j.Booking, reference) && j.ContainerType == r.CombinationType);
                 return new BookingInfoResponse { Value = rows.Where(r => r.Quantity > 0).ToList() }.Ok();
             };
             app.Get("/TASOracle/GetBookingCombinationInfo", combinations);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Draleto.Common.Service;
 using Draleto.Totem.OracleAccessService.Core.OSO;
+using Oso = Draleto.Totem.OracleAccessService.Core.OSO.OneStopOfficeAccessInfoEnum;
 using DRALETO.Mobile.Trasportatori.WebAPI.DTO;
 using DRALETO.TAS.OracleBackEndService.Core.ResponseTypes;
 using Microsoft.AspNetCore.Builder;
@@ -22,7 +23,7 @@ namespace DRALETO.Stubs.WebApi
             {
                 int? badge = BadgeOf(c);
                 bool voyage = badge == null || S.Missions.Any(m => m.IdBadge == badge) || S.Seed.TmsMissions.Any(t => t.IdBadge == badge);
-                return new BoolResponse { Value = voyage }.Ok();
+                return Bool(voyage);
             });
 
             app.Get("/TASOracle/HasReservationOpen", (c, badge) => new ReservationOpenResponse { Value = S.OpenTicket(badge) }.Ok());
@@ -35,11 +36,11 @@ namespace DRALETO.Stubs.WebApi
             app.Get("/TOTEMOracle/RequireOneStopOfficeAccess", (c, badge) =>
             {
                 var a = S.Access(badge);
-                if (a.Status == OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR || a.Status == OneStopOfficeAccessInfoEnum.CALLED_SERVICE
-                    || a.Status == OneStopOfficeAccessInfoEnum.COMPLETING || a.Status == OneStopOfficeAccessInfoEnum.NONE)
+                if (a.Status == Oso.TOTEM_PREMIUM_ERROR || a.Status == Oso.CALLED_SERVICE
+                    || a.Status == Oso.COMPLETING || a.Status == Oso.NONE)
                 {
                     a.Id = S.NextOso++;
-                    a.Status = OneStopOfficeAccessInfoEnum.CALLED_BOOKING;
+                    a.Status = Oso.CALLED_BOOKING;
                     a.QueueNum = S.NextQueueNum++;
                     a.StartOSOSessionValidity = a.EndOSOSessionValidity = null;
                     Console.WriteLine($"OSO badge {badge}: queued as number {a.QueueNum}");
@@ -49,14 +50,14 @@ namespace DRALETO.Stubs.WebApi
 
             app.Get("/TASOracle/GetVolantinoAdSPFile", (c, badge) =>
             {
-                var leaflet = S.Seed.Leaflet.FirstOrDefault(l => string.Equals(l.Key, Q(c, "lang"), StringComparison.OrdinalIgnoreCase)).Value;
+                var leaflet = S.Seed.Leaflet.FirstOrDefault(l => Eq(l.Key, Q(c, "lang"))).Value;
                 return Encoding.UTF8.GetBytes(leaflet ?? S.Seed.Leaflet.First().Value);
             });
 
             app.Get("/TOTEMOracle/VoidOneStopOfficeAccess", (c, badge) =>
             {
                 var a = S.Access(badge);
-                a.Status = OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR;
+                a.Status = Oso.TOTEM_PREMIUM_ERROR;
                 a.StartOSOSessionValidity = a.EndOSOSessionValidity = null;
                 return new OneStopOfficeAccessInfoResponse { Value = S.Access(badge) }.Ok();
             });
@@ -65,11 +66,11 @@ namespace DRALETO.Stubs.WebApi
             app.Post<PresenceConfirmationDTO>("/TOTEMOracle/ConfirmPresenceOSOAccessQueue", (c, badge, d) =>
             {
                 var a = S.Access(badge);
-                if (a.Status != OneStopOfficeAccessInfoEnum.GATECYCLE_ERROR)
+                if (a.Status != Oso.GATECYCLE_ERROR)
                     return new VoidResponse().Fail("No presence confirmation is pending");
                 a.Status = d?.Presence == true
-                    ? (S.BeforePresence.TryGetValue(badge, out var before) ? before : OneStopOfficeAccessInfoEnum.CALLED_BOOKING)
-                    : OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR;
+                    ? (S.BeforePresence.TryGetValue(badge, out var before) ? before : Oso.CALLED_BOOKING)
+                    : Oso.TOTEM_PREMIUM_ERROR;
                 return new VoidResponse().Ok();
             });
 
@@ -100,7 +101,7 @@ namespace DRALETO.Stubs.WebApi
             app.Get("/TOTEMOracle/VoidCurrentRequest", (c, badge) =>
             {
                 Close(badge, "CANCELLED");
-                return new BoolResponse { Value = S.OpenTicket(badge) == null }.Ok();
+                return Bool(S.OpenTicket(badge) == null);
             });
 
             // The office side (README.md): POST /operator/oso/{badge}/{step}, step being a status
@@ -124,18 +125,18 @@ namespace DRALETO.Stubs.WebApi
                 else if (step == "CLOSE")
                 {
                     Close(badge, "SERVED");
-                    a.Status = OneStopOfficeAccessInfoEnum.CALLED_SERVICE;
+                    a.Status = Oso.CALLED_SERVICE;
                 }
-                else if (Enum.TryParse(step, true, out OneStopOfficeAccessInfoEnum status))
+                else if (Enum.TryParse(step, true, out Oso status))
                 {
-                    if (status == OneStopOfficeAccessInfoEnum.GATECYCLE_ERROR)
+                    if (status == Oso.GATECYCLE_ERROR)
                         S.BeforePresence[badge] = a.Status;
-                    if (status == OneStopOfficeAccessInfoEnum.CALLED_STEP1)
+                    if (status == Oso.CALLED_STEP1)
                     {
                         a.StartOSOSessionValidity = DateTime.Now;
                         a.EndOSOSessionValidity = DateTime.Now.AddMinutes(S.Seed.OsoStepMinutes);
                     }
-                    if (status == OneStopOfficeAccessInfoEnum.CONFIRMED_BOOKING || status == OneStopOfficeAccessInfoEnum.LEAVING_OSO_ACCESS)
+                    if (status == Oso.CONFIRMED_BOOKING || status == Oso.LEAVING_OSO_ACCESS)
                         S.IssueTicket(badge, null);
                     a.Status = status;
                 }

@@ -58,6 +58,8 @@ namespace DRALETO.Stubs.WebApi
 
         public static string P(HttpContext c, string key) => c.Request.RouteValues[key]?.ToString() ?? string.Empty;
 
+        public static bool Eq(string a, string b) => string.Equals(a?.Trim(), b?.Trim(), StringComparison.OrdinalIgnoreCase);
+
         public static int Pi(HttpContext c, string key) => int.TryParse(P(c, key), out int v) ? v : 0;
 
         /// <summary>
@@ -69,6 +71,8 @@ namespace DRALETO.Stubs.WebApi
             r.ErrorMessage = error;
             return r;
         }
+
+        public static BoolResponse Bool(bool value, string error = "") => new BoolResponse { Value = value }.Ok(error);
 
         public static T Fail<T>(this T r, string error) where T : ResponseMessage
         {

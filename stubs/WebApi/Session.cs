@@ -43,11 +43,13 @@ namespace DRALETO.Stubs.WebApi
 
             app.Anon("/SystemSettings", c => S.Seed.Settings);
 
+            // E3: the culture asked for, else one of the same language, else the first.
             app.Anon("/StringLocalizzation/{culture}", c => new StringDTO
             {
                 LastDataChange = S.Seed.StringsLastDataChange,
-                Strings = S.Seed.Strings.FirstOrDefault(s => string.Equals(s.Key, P(c, "culture"), StringComparison.OrdinalIgnoreCase)).Value
-                          ?? S.Seed.Strings.First().Value
+                Strings = S.Seed.Strings.OrderByDescending(s => Eq(s.Key, P(c, "culture")))
+                    .ThenByDescending(s => Eq(s.Key.Split('-')[0], P(c, "culture").Split('-')[0]))
+                    .First().Value
             });
 
             app.Post<DeviceTokenDTO>("/DeviceToken/InsertResetToken", (c, badge, d) =>
@@ -98,12 +100,12 @@ namespace DRALETO.Stubs.WebApi
                 if (sent.Count >= MaxSmsPer10Minutes)
                     return Results.Content("TOOMANYATTEMPTSFROMDEVICE_SMSPIN", "text/plain", null, 429);
                 if (!int.TryParse(Q(c, "badgeId"), out int badge) || S.Person(badge) == null)
-                    return new BoolResponse { Value = false }.Ok("ERROR_BADGE_ALERT");
+                    return Bool(false, "ERROR_BADGE_ALERT");
                 sent.Add(DateTime.Now);
                 var pin = new PinRequest { Pin = RandomNumberGenerator.GetInt32(10000).ToString("D4"), Uid = uid };
                 S.Pins[badge] = pin;
                 Console.WriteLine($"PIN for badge {badge}: {pin.Pin}");
-                return new BoolResponse { Value = true }.Ok();
+                return Bool(true);
             });
 
             app.Anon("/Authentication/VerifyPIN", c =>
@@ -127,7 +129,7 @@ namespace DRALETO.Stubs.WebApi
 
             app.Get("/TASOracle/GetPersonInfoByBadgeId", (c, badge) => new BadgeInfoResponse { Value = S.Person(badge) }.Ok());
 
-            app.Get("/TOTEMOracle/CheckActiveLicensePlate", (c, badge) => new BoolResponse { Value = S.Active(badge) }.Ok());
+            app.Get("/TOTEMOracle/CheckActiveLicensePlate", (c, badge) => Bool(S.Active(badge)));
 
             app.Get("/TOTEMOracle/DeleteAppDriverPIN_ForLogOut", (c, badge) =>
             {

@@ -13,35 +13,31 @@ using DRALETO.TAS.DB2AccessService.Core.ResponseObj;
 using DRALETO.TAS.OracleBackEndService.Core.News.ResponseObj;
 using DRALETO.TAS.OracleBackEndService.Core.ResponseObj;
 using Newtonsoft.Json;
+using static DRALETO.Stubs.WebApi.Wire;
 
 namespace DRALETO.Stubs.WebApi
 {
     /// <summary>
-    /// What the terminal knows of one container code: the status text, the release PIN, the
-    /// gate-cycle verdict and how its pre-advice is completed.
+    /// What the terminal knows of one container: status text, release PIN, gate-cycle verdict.
     /// </summary>
     public class ContainerEntry
     {
-        public string Code { get; set; }
-        public string Message { get; set; }
+        public string Code, Message, ContainerType, SimpleTypeCode, Line;
 
         /// <summary>
         /// Release PIN of a full import; null when none is required.
         /// </summary>
-        public string Pin { get; set; }
-        public ErrorCodeEnum ErrorCode { get; set; }
-        public SuspensionStatusCode Suspension { get; set; }
-        public string ContainerType { get; set; }
-        public string SimpleTypeCode { get; set; }
-        public string Line { get; set; }
-        public decimal Height { get; set; }
-        public int Lenght { get; set; }
+        public string Pin;
+        public ErrorCodeEnum ErrorCode;
+        public SuspensionStatusCode Suspension;
+        public decimal Height;
+        public int Lenght;
 
         /// <summary>
-        /// "FULL" when the pre-advice completes with no office step; otherwise the piece that
-        /// IsFullAutomated reports (e.g. Pass_in_not_in_reservation_period); null means the office.
+        /// "FULL" when the pre-advice completes with no office step, else the piece IsFullAutomated
+        /// reports for the job; null means the office.
         /// </summary>
-        public string Automation { get; set; }
+        public string Automation;
     }
 
     /// <summary>
@@ -49,34 +45,33 @@ namespace DRALETO.Stubs.WebApi
     /// </summary>
     public class InterchangeEntry
     {
-        public TruckMission Mission { get; set; }
-        public string Html { get; set; }
+        public TruckMission Mission;
+        public string Html;
     }
 
     /// <summary>
-    /// The content of data.json. Dates of news, TMS missions and interchanges are moved by
-    /// (today - SeedDate) when loaded, so they stay current.
+    /// The content of data.json; dates of news, TMS missions and interchanges move by today - SeedDate.
     /// </summary>
     public class SeedData
     {
-        public DateTime SeedDate { get; set; }
-        public List<SystemSettingDTO> Settings { get; set; }
-        public DateTime StringsLastDataChange { get; set; }
-        public Dictionary<string, Dictionary<string, string>> Strings { get; set; }
-        public List<Badge> Persons { get; set; }
-        public List<ImportVasselInfo> ImportVessels { get; set; }
-        public List<OpenVasselInfo> ActiveVessels { get; set; }
-        public List<CompanyDeniedForEmpty> DeniedForEmpty { get; set; }
-        public List<ContainerEntry> Containers { get; set; }
-        public List<TMSTruckMission> TmsMissions { get; set; }
-        public List<InterchangeEntry> Interchanges { get; set; }
-        public List<Forwarder> Forwarders { get; set; }
-        public Dictionary<string, List<BookingInfo>> Bookings { get; set; }
-        public List<LockedAreaInfoDTO> LockedAreas { get; set; }
-        public PreavvisoAvailableLoadDTO JobAvailability { get; set; }
-        public Dictionary<string, string> Leaflet { get; set; }
-        public string TicketQueue { get; set; }
-        public int OsoStepMinutes { get; set; }
+        public DateTime SeedDate;
+        public List<SystemSettingDTO> Settings;
+        public DateTime StringsLastDataChange;
+        public Dictionary<string, Dictionary<string, string>> Strings;
+        public List<Badge> Persons;
+        public List<ImportVasselInfo> ImportVessels;
+        public List<OpenVasselInfo> ActiveVessels;
+        public List<CompanyDeniedForEmpty> DeniedForEmpty;
+        public List<ContainerEntry> Containers;
+        public List<TMSTruckMission> TmsMissions;
+        public List<InterchangeEntry> Interchanges;
+        public List<Forwarder> Forwarders;
+        public Dictionary<string, List<BookingInfo>> Bookings;
+        public List<LockedAreaInfoDTO> LockedAreas;
+        public PreavvisoAvailableLoadDTO JobAvailability;
+        public Dictionary<string, string> Leaflet;
+        public string TicketQueue;
+        public int OsoStepMinutes;
     }
 
     /// <summary>
@@ -84,8 +79,7 @@ namespace DRALETO.Stubs.WebApi
     /// </summary>
     public class PinRequest
     {
-        public string Pin;
-        public string Uid;
+        public string Pin, Uid;
         public int WrongAttempts;
     }
 
@@ -94,10 +88,9 @@ namespace DRALETO.Stubs.WebApi
     /// </summary>
     public class DeviceRecord
     {
-        public int Badge;
+        public int Badge, BadgeCounter;
         public string Platform;
         public bool Enabled;
-        public int BadgeCounter;
     }
 
     /// <summary>
@@ -106,22 +99,22 @@ namespace DRALETO.Stubs.WebApi
     public class State
     {
         public SeedData Seed;
-        public Dictionary<string, int> Sessions = new Dictionary<string, int>();
-        public Dictionary<int, PinRequest> Pins = new Dictionary<int, PinRequest>();
-        public Dictionary<string, List<DateTime>> SmsByUid = new Dictionary<string, List<DateTime>>();
-        public Dictionary<string, DeviceRecord> DeviceTokens = new Dictionary<string, DeviceRecord>();
-        public List<RootingPermissionDTO> RootingStats = new List<RootingPermissionDTO>();
-        public List<string> Logs = new List<string>();
-        public List<TruckMission> Missions = new List<TruckMission>();
+        public Dictionary<string, int> Sessions = new();
+        public Dictionary<int, PinRequest> Pins = new();
+        public Dictionary<string, List<DateTime>> SmsByUid = new();
+        public Dictionary<string, DeviceRecord> DeviceTokens = new();
+        public List<RootingPermissionDTO> RootingStats = new();
+        public List<string> Logs = new();
+        public List<TruckMission> Missions = new();
 
         /// <summary>
         /// GetPreavvisoFlag value per mission whose completion was requested.
         /// </summary>
-        public Dictionary<int, string> Flags = new Dictionary<int, string>();
-        public HashSet<int> Monitored = new HashSet<int>();
-        public Dictionary<int, OneStopOfficeAccessInfoDTO> Oso = new Dictionary<int, OneStopOfficeAccessInfoDTO>();
-        public Dictionary<int, OneStopOfficeAccessInfoEnum> BeforePresence = new Dictionary<int, OneStopOfficeAccessInfoEnum>();
-        public List<(int Badge, TC_ELIMINA_CODEDTO Ticket)> Tickets = new List<(int, TC_ELIMINA_CODEDTO)>();
+        public Dictionary<int, string> Flags = new();
+        public HashSet<int> Monitored = new();
+        public Dictionary<int, OneStopOfficeAccessInfoDTO> Oso = new();
+        public Dictionary<int, OneStopOfficeAccessInfoEnum> BeforePresence = new();
+        public List<(int Badge, TC_ELIMINA_CODEDTO Ticket)> Tickets = new();
         public int NextMission = 1, NextJob = 1, NextOso = 1, NextQueueNum = 1, NextTicket = 1;
         public short NextTicketNumber = 1;
 
@@ -162,10 +155,10 @@ namespace DRALETO.Stubs.WebApi
         public Badge Person(int badge) => Seed.Persons.FirstOrDefault(p => p.Id == badge);
 
         public ContainerEntry Container(string code) =>
-            code == null ? null : Seed.Containers.FirstOrDefault(c => string.Equals(c.Code, code, StringComparison.OrdinalIgnoreCase));
+            code == null ? null : Seed.Containers.FirstOrDefault(c => Eq(c.Code, code));
 
         public List<BookingInfo> Booking(string reference) =>
-            Seed.Bookings.FirstOrDefault(b => string.Equals(b.Key, reference?.Trim(), StringComparison.OrdinalIgnoreCase)).Value;
+            Seed.Bookings.FirstOrDefault(b => Eq(b.Key, reference)).Value;
 
         public TruckMission Mission(int badge, int id) => Missions.FirstOrDefault(m => m.Id == id && m.IdBadge == badge);
 

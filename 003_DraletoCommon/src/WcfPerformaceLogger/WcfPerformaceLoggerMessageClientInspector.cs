@@ -54,19 +54,18 @@ namespace Draleto.Common.WcfPerformaceLogger
 			var EndWCFCallHeaderIndex = reply.Headers.FindHeader("EndWCFCall", "http://tempuri.org");
 
 
-			// FindHeader returns -1 when the header is absent. The check is > 0, so a header at
-			// index 0 is also treated as absent.
-			if (headerIndex > 0)
+			// FindHeader returns -1 when the header is absent.
+			if (headerIndex >= 0)
 			{
 
 				ClientSentTime = DateTime.Parse(reply.Headers.GetReaderAtHeader(headerIndex).ReadInnerXml());
 
 			}
-			if (StartWCFCallHeaderIndex > 0)
+			if (StartWCFCallHeaderIndex >= 0)
 			{
 				ClientActualSentTime = DateTime.Parse(reply.Headers.GetReaderAtHeader(StartWCFCallHeaderIndex).ReadInnerXml());
 			}
-			if (EndWCFCallHeaderIndex > 0)
+			if (EndWCFCallHeaderIndex >= 0)
 			{
 				ClientReceiveCompleteTime = DateTime.Parse(reply.Headers.GetReaderAtHeader(EndWCFCallHeaderIndex).ReadInnerXml());
 			}
