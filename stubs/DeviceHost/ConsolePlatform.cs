@@ -17,13 +17,15 @@ using Xamarin.Forms.Internals;
 
 namespace DeviceHost
 {
-    /// <summary>The phone's main (UI) thread: one queue, run by one thread, that is also the
+    /// <summary>The phone's main (UI) thread: one queue run by one thread, which is also the
     /// SynchronizationContext, so awaits, BeginInvokeOnMainThread and timers all come back to it.</summary>
     public sealed class MainLoop : SynchronizationContext
     {
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Stopwatch clock = Stopwatch.StartNew();
-        long lastWork; int running;
+        long lastWork, lasting; int pending; // queued or running
+        /// <summary>Device.StartTimer timers now waiting (the app's pollers).</summary>
+        public int HostTimers;
         public readonly Thread Thread;
         public Action<Exception> Error = e => Console.WriteLine(e);
         public Action AfterEach = () => { };
@@ -36,7 +38,7 @@ namespace DeviceHost
                 foreach (var work in queue.GetConsumingEnumerable())
                 {
                     try { work(); AfterEach(); } catch (Exception e) { Error(e); }
-                    finally { lastWork = clock.ElapsedMilliseconds; Interlocked.Exchange(ref running, 0); }
+                    finally { lastWork = clock.ElapsedMilliseconds; Interlocked.Decrement(ref pending); }
                 }
             }) { IsBackground = true, Name = "main" };
             Thread.Start();
@@ -44,31 +46,41 @@ namespace DeviceHost
 
         public bool OnLoop => Thread.CurrentThread == Thread;
         public override SynchronizationContext CreateCopy() => this;
-        public override void Post(SendOrPostCallback d, object state)
+        public override void Post(SendOrPostCallback d, object state) => TryPost(() => d(state));
+        bool TryPost(Action work)
         {
-            if (queue.IsAddingCompleted) return;
-            try { queue.Add(() => { Interlocked.Exchange(ref running, 1); d(state); }); } catch (InvalidOperationException) { }
+            Interlocked.Increment(ref pending);
+            try { queue.Add(work); return true; } catch (InvalidOperationException) { Interlocked.Decrement(ref pending); return false; } // stopped
         }
-        public override void Send(SendOrPostCallback d, object state) => Invoke<object>(() => { d(state); return null; });
+        public override void Send(SendOrPostCallback d, object state) => Invoke(() => { d(state); return 0; });
 
         /// <summary>Runs f on the main thread and waits for its result.</summary>
         public T Invoke<T>(Func<T> f)
         {
-            if (OnLoop) return f();
             var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
-            Post(_ => { try { done.SetResult(f()); } catch (Exception e) { done.SetException(e); } }, null);
+            if (OnLoop || !TryPost(() => { try { done.SetResult(f()); } catch (Exception e) { done.SetException(e); } })) return f(); // stopped: no more main thread
             return done.Task.GetAwaiter().GetResult();
         }
 
-        /// <summary>Idle: nothing queued or running, no HTTP request waiting for its answer, and
-        /// quiet for the settle time (so a continuation about to be posted gets its turn).</summary>
-        public bool WaitIdle(TimeSpan timeout, int settleMs = 200)
+        /// <summary>Idle: nothing queued or running, no HTTP request unanswered, and quiet for
+        /// longMs; or quiet for settleMs with no timers beyond the lasting ones (HTTP pool cleaners,
+        /// seen after a long quiet), so a pending Task.Delay (the app waits up to 1 s before its
+        /// calls) still counts as work.</summary>
+        public bool WaitIdle(TimeSpan timeout, int settleMs = 200, int longMs = 1500)
         {
             var end = clock.ElapsedMilliseconds + (long)timeout.TotalMilliseconds;
-            while (clock.ElapsedMilliseconds < end)
+            for (long seen = -1; clock.ElapsedMilliseconds < end; Thread.Sleep(10))
             {
-                if (queue.Count == 0 && running == 0 && HttpWatch.InFlight == 0 && clock.ElapsedMilliseconds - lastWork >= settleMs) return true;
-                Thread.Sleep(10);
+                long timers = Timer.ActiveCount - HostTimers;
+                // A timer made or ended (the app's delay, an HTTP timeout) is work too.
+                if (seen != (seen = timers)) lastWork = clock.ElapsedMilliseconds;
+                long quiet = clock.ElapsedMilliseconds - lastWork;
+                lasting = Math.Min(lasting, timers);
+                if (pending == 0 && HttpWatch.InFlight == 0)
+                {
+                    if (quiet >= longMs) { lasting = timers; return true; }
+                    if (quiet >= settleMs && timers <= lasting) return true;
+                }
             }
             return false;
         }
@@ -97,7 +109,7 @@ namespace DeviceHost
     {
         readonly MainLoop loop;
         readonly Action quit;
-        readonly HashSet<Timer> timers = new HashSet<Timer>();
+        readonly HashSet<Timer> timers = new HashSet<Timer>(); // kept alive while they run
         public ConsolePlatformServices(MainLoop loop, Action quit) { this.loop = loop; this.quit = quit; }
 
         public bool IsInvokeRequired => !loop.OnLoop;
@@ -107,25 +119,13 @@ namespace DeviceHost
         public Ticker CreateTicker() => new ConsoleTicker();
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
         public string GetHash(string input) => GetMD5Hash(input);
-        public string GetMD5Hash(string input)
-        {
-            using (var md5 = MD5.Create()) return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(input))).Replace("-", "").ToLowerInvariant();
-        }
+        public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
         public Color GetNamedColor(string name) => Color.Default;
-        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
         {
-            switch (size)
-            {
-                case NamedSize.Micro: return 10;
-                case NamedSize.Small: return 14;
-                case NamedSize.Medium: return 17;
-                case NamedSize.Large: return 22;
-                case NamedSize.Title: return 24;
-                case NamedSize.Header: return 96;
-                case NamedSize.Caption: return 12;
-                default: return 16;
-            }
-        }
+            NamedSize.Micro => 10, NamedSize.Small => 14, NamedSize.Medium => 17, NamedSize.Large => 22,
+            NamedSize.Title => 24, NamedSize.Header => 96, NamedSize.Caption => 12, _ => 16
+        };
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(Size.Zero);
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => new HttpClient().GetStreamAsync(uri, cancellationToken);
         public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("no isolated storage on the console phone");
@@ -134,13 +134,19 @@ namespace DeviceHost
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ => loop.Post(__ =>
+            void Fire()
             {
                 bool again = false;
                 try { again = callback(); }
-                finally { if (again) timer.Change(interval, Timeout.InfiniteTimeSpan); else lock (timers) { timers.Remove(timer); timer.Dispose(); } }
-            }, null));
+                finally
+                {
+                    if (again) { Interlocked.Increment(ref loop.HostTimers); timer.Change(interval, Timeout.InfiniteTimeSpan); }
+                    else lock (timers) { timers.Remove(timer); timer.Dispose(); }
+                }
+            }
+            timer = new Timer(_ => { Interlocked.Decrement(ref loop.HostTimers); loop.Post(__ => Fire(), null); });
             lock (timers) timers.Add(timer);
+            Interlocked.Increment(ref loop.HostTimers);
             timer.Change(interval, Timeout.InfiniteTimeSpan);
         }
     }
@@ -170,12 +176,8 @@ namespace DeviceHost
     sealed class PropertiesFile : IDeserializer
     {
         public static string Path;
-        public Task<IDictionary<string, object>> DeserializePropertiesAsync() => Task.FromResult<IDictionary<string, object>>(
-            File.Exists(Path) ? JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(Path)) : new Dictionary<string, object>());
-        public Task SerializePropertiesAsync(IDictionary<string, object> properties)
-        {
-            File.WriteAllText(Path, JsonConvert.SerializeObject(properties));
-            return Task.CompletedTask;
-        }
+        public Task<IDictionary<string, object>> DeserializePropertiesAsync() => Task.FromResult<IDictionary<string, object>>(File.Exists(Path)
+            ? JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(Path)) : new Dictionary<string, object>());
+        public Task SerializePropertiesAsync(IDictionary<string, object> properties) => File.WriteAllTextAsync(Path, JsonConvert.SerializeObject(properties));
     }
 }

@@ -6,28 +6,25 @@ using System.IO;
 using System.Threading.Tasks;
 using Draleto.Common.Mobile.Interface;
 using DRALETO.Mobile.Trasportatori.Code;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace DeviceHost
 {
-    /// <summary>014's DependecyServices: a key store (store.json in the data folder, in place of the
-    /// encrypted shared preferences), so a login survives a restart.</summary>
+    /// <summary>014's DependecyServices. The key store is store.json in the data folder (in place of
+    /// the encrypted shared preferences), so a login survives a restart.</summary>
     public sealed class DeviceStore : IDependecyServices
     {
         readonly string dir, file;
-        readonly JObject values;
-        readonly JObject device;
+        readonly JObject values, device;
         readonly Action kill;
 
         public DeviceStore(string dataDir, Action kill)
         {
             dir = Path.GetFullPath(dataDir);
-            Directory.CreateDirectory(dir);
-            file = Path.Combine(dir, "store.json");
+            file = Path.Combine(Directory.CreateDirectory(dir).FullName, "store.json");
             values = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
             this.kill = kill;
-            // What the device itself keeps (Android ID, Firebase's token): made once per data folder.
+            // What the device keeps itself (Android ID, Firebase's token): made once per data folder.
             var devFile = Path.Combine(dir, "device.json");
             device = File.Exists(devFile) ? JObject.Parse(File.ReadAllText(devFile)) : new JObject
             {
@@ -37,28 +34,24 @@ namespace DeviceHost
             File.WriteAllText(devFile, device.ToString());
         }
 
-        /// <summary>Missing: Boolean → null, Int32 → 0, Single → null, String → null; a value of
-        /// another type reads as null (Android's ClassCastException, caught).</summary>
+        /// <summary>Missing: Boolean → null, Int32 → 0, String → null; a value of another type, or
+        /// another TypeCode, reads as null (on Android a ClassCastException, caught).</summary>
         public object GetValueForKey(string key, TypeCode type)
         {
             lock (values)
             {
                 var v = values[key];
-                switch (type)
-                {
-                    case TypeCode.Boolean: return v == null ? null : v.Type == JTokenType.Boolean ? (bool?)v.Value<bool>() : null;
-                    case TypeCode.Int32: return v == null ? 0 : v.Type == JTokenType.Integer ? (object)v.Value<int>() : null;
-                    case TypeCode.String: return v != null && v.Type == JTokenType.String ? v.Value<string>() : null;
-                    default: return null;
-                }
+                if (type == TypeCode.Int32 && v == null) return 0;
+                return type == TypeCode.Boolean && v?.Type == JTokenType.Boolean ? v.Value<bool>()
+                    : type == TypeCode.Int32 && v.Type == JTokenType.Integer ? v.Value<int>()
+                    : type == TypeCode.String && v?.Type == JTokenType.String ? (object)v.Value<string>() : null;
             }
         }
 
-        /// <summary>Keeps bool, int and string only; null and other types are ignored.</summary>
+        /// <summary>Keeps bool, int and string only; null and other types change nothing.</summary>
         public Task SaveValueForKey(string key, object value)
         {
-            if (value is bool || value is int || value is string)
-                lock (values) { values[key] = JToken.FromObject(value); Write(); }
+            if (value is bool || value is int || value is string) lock (values) { values[key] = JToken.FromObject(value); Write(); }
             return Task.CompletedTask;
         }
 
@@ -70,18 +63,18 @@ namespace DeviceHost
 
         void Write()
         {
-            File.WriteAllText(file + ".tmp", values.ToString(Formatting.Indented));
+            File.WriteAllText(file + ".tmp", values.ToString());
             File.Move(file + ".tmp", file, true);
         }
 
         public string GetFileDirectory => dir;
         /// <summary>The app's version name: the version of the app's assembly (013).</summary>
         public string GetVersion() => typeof(DRALETO.Mobile.Trasportatori.App).Assembly.GetName().Version.ToString(3);
-        /// <summary>As on Android, the API level (34 = Android 14).</summary>
+        /// <summary>As on Android, the API level (34: Android 14).</summary>
         public string GetOSVersion() => "34";
         public string GetIdentifier() => (string)device["Identifier"];
 
-        /// <summary>As 014 with Firebase: the device's push token saved as FCMTOKEN, to be sent.</summary>
+        /// <summary>As 014 with Firebase: the device's push token saved as FCMTOKEN, flagged to be sent.</summary>
         public async Task ReloadFCMToken()
         {
             await SaveValueForKey("FCMTOKEN", (string)device["FcmToken"]);
@@ -91,9 +84,7 @@ namespace DeviceHost
         /// <summary>As 014: into the folder pdfjs of the data folder, overwriting.</summary>
         public async Task<string> SaveFileToDisk(Stream pdfStream, string fileName)
         {
-            var target = Path.Combine(dir, "pdfjs");
-            Directory.CreateDirectory(target);
-            var path = Path.Combine(target, fileName);
+            var path = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "pdfjs")).FullName, fileName);
             using (var f = File.Create(path)) await pdfStream.CopyToAsync(f);
             return path;
         }
@@ -101,19 +92,18 @@ namespace DeviceHost
         public void KillAppForDectectedRooting() => kill();
     }
 
-    /// <summary>014's LocationService: the position from a setting ("lat,lng[,altitude]"); none set
-    /// means no fix yet (null). Location permission is granted.</summary>
+    /// <summary>014's LocationService: the position from a setting ("lat,lng[,altitude]"); none set:
+    /// no fix (null). The location permission is granted.</summary>
     public sealed class FixedLocation : ILocationService
     {
-        readonly LatLng position;
+        readonly double[] at;
         public FixedLocation(string setting)
         {
             if (string.IsNullOrWhiteSpace(setting)) return;
-            var p = setting.Split(',');
-            double At(int i) => p.Length > i ? double.Parse(p[i].Trim(), CultureInfo.InvariantCulture) : 0;
-            position = new LatLng { Lat = At(0), Lng = At(1), ALtitude = At(2), Provider = "gps" };
+            at = Array.ConvertAll((setting + ",0").Split(','), s => double.Parse(s.Trim(), CultureInfo.InvariantCulture));
+            if (at.Length < 3) throw new ArgumentException($"location '{setting}': lat,lng[,altitude]");
         }
-        public LatLng GetLocation() => position == null ? null : new LatLng { Lat = position.Lat, Lng = position.Lng, ALtitude = position.ALtitude, Provider = position.Provider };
+        public LatLng GetLocation() => at == null ? null : new LatLng { Lat = at[0], Lng = at[1], ALtitude = at[2], Provider = "gps" };
         public void RequestLocationPermission() { }
         public bool CheckLocationPermission() => true;
     }

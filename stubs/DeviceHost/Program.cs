@@ -38,11 +38,13 @@ namespace DeviceHost
                 phone.Start();
                 while (true)
                 {
+                    foreach (var e in phone.Errors) screen.WriteLine("! app error: " + e.GetBaseException().Message);
+                    phone.Errors.Clear();
                     screen.WriteLine(phone.Screen());
                     screen.Write("> ");
                     var line = Console.In.ReadLine();
                     if (line == null || line.Trim() == "quit") return 0;
-                    screen.WriteLine(line);
+                    if (Console.IsInputRedirected) screen.WriteLine(line);
                     try
                     {
                         if (phone.Pending.Any()) { phone.Answer(line.Trim()); continue; }
@@ -59,8 +61,6 @@ namespace DeviceHost
                         }
                     }
                     catch (Exception e) when (e is ArgumentException || e is InvalidOperationException) { screen.WriteLine("! " + e.Message); }
-                    foreach (var e in phone.Errors) screen.WriteLine("! app error: " + e.GetBaseException().Message);
-                    phone.Errors.Clear();
                 }
             }
         }

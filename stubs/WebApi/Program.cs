@@ -11,22 +11,36 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 
-var builder = WebApplication.CreateBuilder(args);
-if (string.IsNullOrEmpty(builder.Configuration["urls"]))
-    builder.WebHost.UseUrls("http://127.0.0.1:5080");
-builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
+Server.Create(args).Run();
 
-var app = builder.Build();
-Wire.S = State.Load(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
-app.Use(async (c, next) =>
+namespace DRALETO.Stubs.WebApi
 {
-    await next();
-    Console.WriteLine($"{c.Request.Method} {c.Request.Path}{c.Request.QueryString} -> {c.Response.StatusCode}");
-});
-Endpoints.MapSession(app);
-Endpoints.MapMissions(app);
-Endpoints.MapOffice(app);
-app.Run();
+    /// <summary>
+    /// The stand-in's web host on 127.0.0.1, with its state loaded from the data file.
+    /// </summary>
+    public static class Server
+    {
+        public static WebApplication Create(string[] args)
+        {
+            var builder = WebApplication.CreateBuilder(args);
+            if (string.IsNullOrEmpty(builder.Configuration["urls"]))
+                builder.WebHost.UseUrls("http://127.0.0.1:5080");
+            builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
+
+            var app = builder.Build();
+            Wire.S = State.Load(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
+            app.Use(async (c, next) =>
+            {
+                await next();
+                Console.WriteLine($"{c.Request.Method} {c.Request.Path}{c.Request.QueryString} -> {c.Response.StatusCode}");
+            });
+            Endpoints.MapSession(app);
+            Endpoints.MapMissions(app);
+            Endpoints.MapOffice(app);
+            return app;
+        }
+    }
+}
 
 namespace DRALETO.Stubs.WebApi
 {

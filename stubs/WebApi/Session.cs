@@ -121,7 +121,9 @@ namespace DRALETO.Stubs.WebApi
                     return Results.Content("TOOMANYATTEMPTSFROMDEVICE_VERIFYPIN", "text/plain", null, 429);
                 }
                 S.Pins.Remove(badge);
-                string token = Convert.ToHexString(RandomNumberGenerator.GetBytes(24));
+                // The same badge always gets the same token: the app keeps the first token it sends
+                // until a logout, also across restarts of this stand-in.
+                string token = Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes("DRIVER session " + badge)), 0, 24);
                 S.Sessions[token] = badge;
                 Console.WriteLine($"Session for badge {badge} opened");
                 return new StringResponse { Value = token }.Ok();

@@ -14,7 +14,11 @@ namespace DRALETO.Mobile.Trasportatori.Code
     {
         protected override void Invoke(Frame sender)
         {
-            var ctx = (OneStopOfficePageModel)sender.BindingContext;
+            // The frame is visible by default while the page is built, before its model is bound.
+            if (!(sender.BindingContext is OneStopOfficePageModel ctx))
+            {
+                return;
+            }
             var seconds = (int)DependencyService.Get<IDependecyServices>().GetValueForKey(DriverConfigurationKeys.TIME_TO_WAIT_BEFORE_FOR_HTTPREQUEST_REFRESH.Code, TypeCode.Int32);
 
             ctx.RefreshButtonEnabled = false;

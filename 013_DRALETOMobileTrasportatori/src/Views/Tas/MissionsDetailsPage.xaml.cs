@@ -61,6 +61,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             var config = new MapperConfiguration(cfg =>
             {
+                // Properties only: AutoMapper 10 scanning methods fails on .NET 7 and later runtimes.
+                cfg.ShouldMapMethod = m => false;
                 cfg.CreateMap<PreavvisoAvailableLoadDTO, AddMissionPageModel>();
             });
 

@@ -75,6 +75,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
             // its success callback maps through this one.
             mapper = new MapperConfiguration(cfg =>
             {
+                // Properties only: AutoMapper 10 scanning methods fails on .NET 7 and later runtimes.
+                cfg.ShouldMapMethod = m => false;
                 cfg.CreateMap<JobMission, JobMissionItemModelPage>();
                 cfg.CreateMap<TruckMission, MissionItemModelPage>()
                     .ForMember(tgt => tgt.Jobs, ConfigureJobs)
@@ -86,6 +88,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             mapper2 = new MapperConfiguration(cfg =>
             {
+                // Properties only: AutoMapper 10 scanning methods fails on .NET 7 and later runtimes.
+                cfg.ShouldMapMethod = m => false;
                 cfg.CreateMap<PreavvisoAvailableLoadDTO, AddMissionPageModel>();
             }).CreateMapper();
 
