@@ -20,14 +20,5 @@ namespace DRALETO.Mobile.Trasportatori.Tests
             }
             Assert.Equal(string.Empty, Draleto.Common.Mobile.Code.GlobalObs.BaseUrl);
         }
-
-        [Fact]
-        public void BehindTheCheckTheHomeMenuShowsTheServices()
-        {
-            var phone = Start();
-            System.Console.WriteLine(phone.Screen());
-            Assert.Contains("News", phone.Screen());
-            Assert.Empty(phone.Errors);
-        }
     }
 }

@@ -77,7 +77,7 @@ namespace DeviceHost
             HttpWatch.Start();
             OnMain(() =>
             {
-                if (CultureInfo.CurrentUICulture.Name == "") // a phone always has a locale
+                if (CultureInfo.CurrentCulture.Name == "") // a phone always has a locale
                     CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("it-IT");
                 Device.PlatformServices = new ConsolePlatformServices(Loop, Quit);
                 Device.Info = new ConsoleDeviceInfo();

@@ -131,6 +131,8 @@ namespace DRALETO.Stubs.WebApi
                 {
                     if (status == Oso.GATECYCLE_ERROR)
                         S.BeforePresence[badge] = a.Status;
+                    if (status == Oso.CALLED_BOOKING && a.Status != Oso.CALLED_BOOKING)
+                        a.QueueNum = S.NextQueueNum++;
                     if (status == Oso.CALLED_STEP1)
                     {
                         a.StartOSOSessionValidity = DateTime.Now;

@@ -11,6 +11,21 @@ using Xunit;
 namespace DRALETO.Mobile.Trasportatori.Tests
 {
     /// <summary>
+    /// A phone always has a UI language: the phone's one (as Phone.Start sets it) is the process's
+    /// from the start, so LocalizationHelper, which keeps the first one it sees, gets it whichever
+    /// test runs first.
+    /// </summary>
+    static class PhoneLocale
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Set()
+        {
+            if (System.Globalization.CultureInfo.CurrentUICulture.Name == "")
+                System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("it-IT");
+        }
+    }
+
+    /// <summary>
     /// The backend stand-in on a loopback port, shared by the app's tests; Forms' state is
     /// process-wide, so they run one at a time.
     /// </summary>

@@ -8,7 +8,8 @@ namespace DRALETO.Mobile.Trasportatori.Code
 {
     /// <summary>
     /// Runs when the "no refresh" frame appears: the refresh stays disabled while the frame counts
-    /// down the seconds of TIME_TO_WAIT_BEFORE_FOR_HTTPREQUEST_REFRESH, then the frame hides.
+    /// down the seconds of TIME_TO_WAIT_BEFORE_FOR_HTTPREQUEST_REFRESH, then the frame hides and the
+    /// refresh icon (hidden by the page when it appears) is shown.
     /// </summary>
     public class NoRefreshFrameTriggerAction : TriggerAction<Frame>
     {
@@ -33,6 +34,7 @@ namespace DRALETO.Mobile.Trasportatori.Code
                 }
                 ctx.NoRefreshLabelVisibility = false;
                 ctx.RefreshButtonEnabled = true;
+                ctx.IconRefreshSource = "Refresh.png";
                 return false;
             });
         }

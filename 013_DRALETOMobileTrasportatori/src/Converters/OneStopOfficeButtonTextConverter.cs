@@ -9,8 +9,8 @@ namespace DRALETO.Mobile.Trasportatori.Converters
 {
     /// <summary>
     /// Text of a One Stop Office step button: its key's text with #Num (numbers before you),
-    /// #QueueNum (the queue number after its prefix), #startTime and #endTime filled from the button's
-    /// Placeholder, when it has one.
+    /// #QueueNum (the queue number after its prefix), #date, #startTime and #endTime filled from the
+    /// button's Placeholder, when it has one.
     /// </summary>
     public class OneStopOfficeButtonTextConverter : IValueConverter
     {
@@ -28,6 +28,7 @@ namespace DRALETO.Mobile.Trasportatori.Converters
                 string queueNum = LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.PREFIXQUEUENUM) + button.Placeholder["QueueNum"];
                 text = text.Replace("#Num", button.Placeholder["PrecNumbers"])
                            .Replace("#QueueNum", queueNum)
+                           .Replace("#date", button.Placeholder["Date"])
                            .Replace("#startTime", button.Placeholder["StartOSOSessionValidity"])
                            .Replace("#endTime", button.Placeholder["EndOSOSessionValidity"]);
             }

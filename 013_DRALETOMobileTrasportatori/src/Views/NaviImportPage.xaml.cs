@@ -60,6 +60,8 @@ namespace DRALETO.Mobile.Trasportatori.Views
                     if (g != null)
                     {
                         ctx.ListItems = new System.Collections.ObjectModel.ObservableCollection<ImportVasselInfo>(g);
+                        // The no-data text sits inside the main content, which an empty list hides.
+                        ctx.InnerMainVisibility = true;
                         // An empty list still gets a timestamp, the current device time, because
                         // Max would throw on an empty sequence.
                         ctx.LastUpdate = g.Any() ? g.Max(t => t.LastUpdate) : DateTime.Now;

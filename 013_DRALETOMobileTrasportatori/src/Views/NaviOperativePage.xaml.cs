@@ -67,6 +67,8 @@ namespace DRALETO.Mobile.Trasportatori.Views
                         // ListItems is replaced by a new collection, not refilled in place; the
                         // ListView re-reads ItemsSource on that property change.
                         ctx.ListItems = new ObservableCollection<OpenVasselInfo>(result);
+                        // The no-data text sits inside the main content, which an empty list hides.
+                        ctx.InnerMainVisibility = true;
                         ctx.LastUpdate = DateTime.Now;
                     }
 

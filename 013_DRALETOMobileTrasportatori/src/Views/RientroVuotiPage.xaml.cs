@@ -49,6 +49,8 @@ namespace DRALETO.Mobile.Trasportatori.Views {
                     // On a null result the previous list and last update time stay unchanged.
                     if (result != null) {
                         ctx.ListItems = new ObservableCollection<CompanyDeniedForEmpty>(result);
+                        // The no-data text sits inside the main content, which an empty list hides.
+                        ctx.InnerMainVisibility = true;
                         ctx.LastUpdate = DateTime.Now;
                     }
                 });

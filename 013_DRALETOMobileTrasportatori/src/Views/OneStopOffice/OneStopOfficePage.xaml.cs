@@ -78,11 +78,12 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
         {
 
             // These are the placeholder values handed to the step buttons that show queue data. A
-            // missing session start or end time is shown as "--" rather than failing on the
+            // missing session date, start or end time is shown as "--" rather than failing on the
             // format.
             var dict = new Dictionary<string, string>();
             dict.Add("QueueNum", value.QueueNum.ToString());
             dict.Add("PrecNumbers", value.PrecNumbers.ToString());
+            dict.Add("Date", value.StartOSOSessionValidity?.ToString("dd/MM/yyyy") ?? "--");
             dict.Add("StartOSOSessionValidity", value.StartOSOSessionValidity?.ToString("HH:mm") ?? "--");
             dict.Add("EndOSOSessionValidity", value.EndOSOSessionValidity?.ToString("HH:mm") ?? "--");
 
@@ -249,6 +250,14 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
             #endregion
 
             LoadModel(obj.Value);
+        }
+
+        /// <summary>
+        /// A step button hands its tap on to the handler stored on its model, when it has one.
+        /// </summary>
+        private void StepButton_Clicked(object sender, EventArgs e)
+        {
+            ((sender as Button)?.BindingContext as DRALETO.Mobile.Trasportatori.Models.OneStopOfficeButtonModel)?.ButtonClick?.Invoke(sender, e);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Text;
 using System.Threading.Tasks;
 using Draleto.Common.Mobile.Code;
@@ -76,6 +77,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                 HtmlWebViewSource htmlSource = new HtmlWebViewSource();
                 // Assumes the back end sends UTF-8 HTML bytes, not a PDF, despite the type name.
                 var html = Encoding.UTF8.GetString(obj.Value, 0, obj.Value.Length);
+                // The document is kept on the device; Uri is where it was saved.
+                Ctx.Uri = await DependencyServices.SaveFileToDisk(new MemoryStream(obj.Value), $"Interchange_{Ctx.MissionID}.html");
 
                 htmlSource.Html = html;
                 MyWebview.Source = htmlSource;
