@@ -180,6 +180,14 @@ namespace DRALETO.Stubs.WebApi
                 return new StringResponse { Value = flag }.Ok();
             });
 
+            // The terminal's side of a completion (README.md): sets the next GetPreavvisoFlag value.
+            app.MapPost("/operator/preavviso/{id}/{flag}", (HttpContext c) => Locked(() =>
+            {
+                if (!S.Flags.ContainsKey(Pi(c, "id")))
+                    return Results.NotFound($"No completion was requested for mission {Pi(c, "id")}");
+                return S.Flags[Pi(c, "id")] = P(c, "flag");
+            }));
+
             app.Get("/TASOracle/CheckAlreadyMonitored/{id}", (c, badge) =>
                 Bool(S.Monitored.Contains(Pi(c, "id"))));
 

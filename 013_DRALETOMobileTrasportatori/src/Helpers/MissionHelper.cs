@@ -225,7 +225,8 @@ namespace DRALETO.Mobile.Trasportatori.Helpers
                             FullEmpty = job.FullEmpty,
                             ImportExport = job.ImportExport,
                             Height = job.Height,
-                            Lenght = job.Lenght
+                            Lenght = job.Lenght,
+                            Pin = job.Pin
                         });
                     }
 
@@ -368,7 +369,8 @@ namespace DRALETO.Mobile.Trasportatori.Helpers
                             FullEmpty = job.FullEmpty,
                             ImportExport = job.ImportExport,
                             Height = job.Height,
-                            Lenght = job.Lenght
+                            Lenght = job.Lenght,
+                            Pin = job.Pin
                         });
                     }
 

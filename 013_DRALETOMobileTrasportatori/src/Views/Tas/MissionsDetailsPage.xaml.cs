@@ -356,7 +356,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
             );
 
             // Cleared on every path that reaches the end, including errors inside the callback;
-            // the two early returns above leave it set and the activity indicator visible.
+            // the two early returns above leave it set. Both callers hide the activity indicator.
             ctx.RequestToComplete = false;
 
         }

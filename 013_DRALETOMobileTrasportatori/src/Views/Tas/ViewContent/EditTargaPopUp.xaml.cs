@@ -68,7 +68,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas.ViewContent
                 // the spinner is hidden.
                 if (ctx.RequestToComplete)
                 {
-                    ctx.CompletaPreavvisoHandler();
+                    await ctx.CompletaPreavvisoHandler();
+                    ctx.ActivityVisibility = false;
                 }
             }
             else
