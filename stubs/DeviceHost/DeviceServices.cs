@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading.Tasks;
 using Draleto.Common.Mobile.Interface;
 using DRALETO.Mobile.Trasportatori.Code;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace DeviceHost
@@ -22,7 +23,10 @@ namespace DeviceHost
         {
             dir = Path.GetFullPath(dataDir);
             file = Path.Combine(Directory.CreateDirectory(dir).FullName, "store.json");
-            values = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
+            // Dates saved as strings stay strings, as in the phone's preferences.
+            values = File.Exists(file)
+                ? JsonConvert.DeserializeObject<JObject>(File.ReadAllText(file), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None })
+                : new JObject();
             this.kill = kill;
             // What the device keeps itself (Android ID, Firebase's token): made once per data folder.
             var devFile = Path.Combine(dir, "device.json");

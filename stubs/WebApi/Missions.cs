@@ -30,13 +30,20 @@ namespace DRALETO.Stubs.WebApi
             app.Get("/TASOracle/GetMissions", (c, badge) =>
                 new TruckMissionsResponse { Value = S.Missions.Where(m => m.IdBadge == badge).ToList() }.Ok());
 
-            // E17: a truck carries two TEU; what its mission already holds is taken off.
+            // A truck carries two TEU; what its mission already holds is taken off: with one
+            // TEU used, no 40-ft container and at most one 20-ft container of each kind.
             app.Get("/TASOracle/PreavvisoJobAvailableType", (c, badge) =>
             {
                 var a = Clone(S.Seed.JobAvailability);
                 int teu = int.TryParse(Q(c, "missionID"), out int id) ? S.Mission(badge, id)?.Jobs.Sum(j => j.Lenght >= 40 ? 2 : 1) ?? 0 : 0;
                 if (teu >= 1)
+                {
                     a.ImportAvailableDVEquivalent40 = a.ExportAvailableDVEquivalent40 = a.ImportAvailableFRPT40 = a.ExportAvailableFRPT40 = 0;
+                    a.ImportAvailableDVEquivalent20 = Math.Min(a.ImportAvailableDVEquivalent20, 1);
+                    a.ExportAvailableDVEquivalent20 = Math.Min(a.ExportAvailableDVEquivalent20, 1);
+                    a.ImportAvailableFRPT20 = Math.Min(a.ImportAvailableFRPT20, 1);
+                    a.ExportAvailableFRPT20 = Math.Min(a.ExportAvailableFRPT20, 1);
+                }
                 if (teu >= 2)
                     a = new PreavvisoAvailableLoadDTO();
                 return new PreavvisoAvailableLoadResponse { Value = a }.Ok();
@@ -72,7 +79,7 @@ namespace DRALETO.Stubs.WebApi
                 return m;
             });
 
-            // E21: the body carries the whole new job list; a failing job leaves the mission as it was.
+            // The body carries the whole new job list; a failing job leaves the mission as it was.
             app.Post<UpdateMissionDTO>("/TASOracle/UpdateMission", (c, badge, d) =>
             {
                 var m = S.Mission(badge, d.Id);
@@ -92,7 +99,7 @@ namespace DRALETO.Stubs.WebApi
                 return m;
             });
 
-            // E22: the app does not refresh RowVersion after every change, so it is not compared.
+            // The app does not refresh RowVersion after every change, so it is not compared.
             app.Get("/TASOracle/DeleteMission/{id}/{rowVersion}", (c, badge) =>
             {
                 var m = S.Mission(badge, Pi(c, "id"));
@@ -105,7 +112,7 @@ namespace DRALETO.Stubs.WebApi
                 return Bool(m != null);
             });
 
-            // E23: jobs with a container are keyed by its code, the others by
+            // Jobs with a container are keyed by its code, the others by
             // "{Booking}_{Height}_{type}_{teu}" with Height as the device writes it.
             app.Get("/TASOracle/VerificaPreavviso/{id}", (c, badge) =>
             {
@@ -139,7 +146,7 @@ namespace DRALETO.Stubs.WebApi
                 return Bool(true);
             });
 
-            // E25: a plate is active when its truck is inside (a TMS mission) or another mission
+            // A plate is active when its truck is inside (a TMS mission) or another mission
             // with it is being completed.
             app.Get("/TOTEMOracle/CheckTargaAttivaForMission/{id}", (c, badge) =>
             {
@@ -151,7 +158,7 @@ namespace DRALETO.Stubs.WebApi
                 return Bool(active);
             });
 
-            // E26: true when every job completes with no office step; otherwise ErrorMessage lists
+            // True when every job completes with no office step; otherwise ErrorMessage lists
             // one piece per job: its error code, its Automation, or Succeded (the office).
             app.Get("/TASOracle/IsFullAutomated/{id}", (c, badge) =>
             {
@@ -169,7 +176,7 @@ namespace DRALETO.Stubs.WebApi
                 return Bool(full, full ? string.Empty : string.Join("|", pieces.Where(p => p != "FULL")));
             });
 
-            // E14: "0" (processing) until read once, then "1" (the pre-advice is valid).
+            // "0" (processing) until read once, then "1" (the pre-advice is valid).
             app.Get("/TASOracle/GetPreavvisoFlag", (c, badge) =>
             {
                 int.TryParse(Q(c, "sequence"), out int id);
@@ -199,7 +206,7 @@ namespace DRALETO.Stubs.WebApi
                 Value = S.Seed.Forwarders.Where(f => f.ForwarderName.Contains(P(c, "query").Trim(), StringComparison.OrdinalIgnoreCase)).ToList()
             }.Ok());
 
-            // E30: a combination's Quantity less the jobs already booked on it.
+            // A combination's Quantity less the jobs already booked on it.
             Func<HttpContext, int, object> combinations = (c, badge) =>
             {
                 string reference = Q(c, "bookingReference") is string q && q != string.Empty ? q : P(c, "reference");
