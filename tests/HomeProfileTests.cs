@@ -15,7 +15,7 @@ using Xunit;
 namespace DRALETO.Mobile.Trasportatori.Tests
 {
     /// <summary>
-    /// Issue 6: the home menu, connectivity, badge registration and logout, push token, rooted
+    /// The home menu, connectivity, badge registration and logout, push token, rooted
     /// device, log upload and privacy, begun behind the version check.
     /// </summary>
     public class HomeProfileTests : AppTest

@@ -9,7 +9,7 @@ using Oso = Draleto.Totem.OracleAccessService.Core.OSO.OneStopOfficeAccessInfoEn
 namespace DRALETO.Mobile.Trasportatori.Tests
 {
     /// <summary>
-    /// The One Stop Office booking and the front-office queue (issue 8), the office's side played
+    /// The One Stop Office booking and the front-office queue, the office's side played
     /// by the stand-in's operator calls.
     /// </summary>
     public class OneStopOfficeTests : AppTest

@@ -7,7 +7,7 @@ using Xunit;
 namespace DRALETO.Mobile.Trasportatori.Tests
 {
     /// <summary>
-    /// Totem Mobile pre-advice missions (issue 7), driven from the home page's Totem Mobile button.
+    /// Totem Mobile pre-advice missions, driven from the home page's Totem Mobile button.
     /// </summary>
     public class TotemMobileTests : AppTest
     {

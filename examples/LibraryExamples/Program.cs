@@ -1,9 +1,10 @@
-// Example program for the library calls no app job reaches (issue 10), each printing its results:
+// Example program for the library calls no app job reaches, each printing its results:
 // 1. 003 configuration with protected passwords, 2. 003 WCF client pool, 3. 003 hashing,
-// 4. 002 container-verification requests, 5. helpers of 008, 016, 019 and 020.
+// 4. 002 container-verification requests, 5. helpers of 003, 008, 016, 019 and 020.
 // "mono LibraryExamples.exe protected" (net48) runs the ProtectedData steps of part 1, which need
 // Windows or Mono; "dotnet LibraryExamples.dll" (net10.0) runs the rest. ../run runs both in turn.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,7 @@ using Draleto.Common;
 using Draleto.Common.Configuration;
 using Draleto.Totem.CTCSAccessService.Core.DTO;
 using Draleto.Totem.OracleAccessService.Core.GateNotification;
+using Draleto.Totem.OracleAccessService.Core.Totem;
 using DRALETO.Configuration.Service.DTO;
 using DRALETO.Mobile.Trasportatori.WebAPI.DTO;
 using NLog;
@@ -154,7 +156,16 @@ namespace DRALETO.Examples
 
         private static void Helpers()
         {
-            Console.WriteLine("== 5. Helpers of 008, 016, 019, 020");
+            Console.WriteLine("== 5. Helpers of 003, 008, 016, 019, 020");
+            var wrapped = new InvalidOperationException("call failed", new TimeoutException("no answer in 30 s"));
+            var ownType = new InvalidOperationException("outer call failed", new InvalidOperationException("inner call failed"));
+            Console.WriteLine($"ExceptionHelper.GetMostInnerExceptionMessage: wrapped [{ExceptionHelper.GetMostInnerExceptionMessage(wrapped)}], "
+                              + $"wrapping its own type [{ExceptionHelper.GetMostInnerExceptionMessage(ownType)}], null [{ExceptionHelper.GetMostInnerExceptionMessage(null) ?? "null"}]");
+            Console.WriteLine($"ExceptionHelper.GetDetailErrorMessage: wrapped [{ExceptionHelper.GetDetailErrorMessage(wrapped)}], "
+                              + $"wrapping its own type [{ExceptionHelper.GetDetailErrorMessage(ownType)}], no inner [{ExceptionHelper.GetDetailErrorMessage(new TimeoutException("no answer"))}], "
+                              + $"null [{ExceptionHelper.GetDetailErrorMessage(null)}]");
+            var queued = new Dictionary<string, int> { ["OSO"] = 3 };
+            Console.WriteLine($"Extensions.GetOrDefault: present \"OSO\" {queued.GetOrDefault("OSO")}, missing \"TOTEM\" {queued.GetOrDefault("TOTEM")}");
             var setting = new SystemSettingDTO { Code = "MAX_KM_FOR_GPS", DataType = "INT" };
             setting.SetValue(25L);
             setting.SetValue(" km");
@@ -183,6 +194,18 @@ namespace DRALETO.Examples
             }
 
             Console.WriteLine("MacroAreasInfoDTO.ToSortedList: " + string.Join(", ", areas.ToSortedList().Select(a => a.CODICE)));
+            foreach (string state in new[] { "Blocco per sbarco nave", "BLOCCO CONGESTIONE", "congestione e sbarco", "manutenzione", "", null })
+            {
+                var area = new MacroAreaDTO { CODICE = "RIZZO" };
+                area.SetStateAsString(state);
+                Console.WriteLine($"MacroAreaDTO.SetStateAsString({(state == null ? "null" : "\"" + state + "\"")}): STATO {area.STATO}");
+            }
+
+            var queue = new TC_QUEUEDTO { COD_QUEUE = "OSO", DESCRIPTION = "One Stop Office", CALLSTACKELEMENTS = 4 };
+            var row = V_TC_BO_QUEUESTATUSDTO.CreateEmptyElement(queue);
+            Console.WriteLine($"V_TC_BO_QUEUESTATUSDTO.CreateEmptyElement: COD_QUEUE [{row.COD_QUEUE}] DESCRIPTION [{row.DESCRIPTION}] NUMERI_IN_CODA {row.NUMERI_IN_CODA} "
+                              + $"NUMERI_SERVITI {row.NUMERI_SERVITI} NUMERO_DA_CHIAMARE {row.NUMERO_DA_CHIAMARE} NUMERI_FUTURI {row.NUMERI_FUTURI?.ToString() ?? "null"} "
+                              + $"CALLSTACKELEMENTS {row.CALLSTACKELEMENTS} FREQUENCY {row.FREQUENCY}");
             Console.WriteLine("ExportContainerDataDTO.GetDataString: " + new ExportContainerDataDTO { Container = "MSKU1234565", ISO = "22G1", Imo = true, Nave = "MSC AURORA", Porto = "ITGOA", YOT = new DateTime(2025, 3, 1, 8, 0, 0) }.GetDataString());
             Console.WriteLine("ImportContainerDataDTO.GetDataString: " + new ImportContainerDataDTO { Container = "TGHU7654321", ISO = "45G1", Frigo = true, Nave = "MSC AURORA" }.GetDataString());
             var container = new ContainerInfoDTO { Iso = " 22G1" + Environment.NewLine, Length = "40", Height = "8.6", Type = "DV" };

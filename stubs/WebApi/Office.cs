@@ -18,7 +18,7 @@ namespace DRALETO.Stubs.WebApi
     {
         public static void MapOffice(WebApplication app)
         {
-            // E12: also sent with no token; true unless a known driver has no voyage at all.
+            // Also sent with no token; true unless a known driver has no voyage at all.
             app.Anon("/TOTEMOracle/GetIfPreavvisoWithNDVexists", c =>
             {
                 int? badge = BadgeOf(c);
@@ -32,7 +32,7 @@ namespace DRALETO.Stubs.WebApi
 
             app.Get("/TOTEMOracle/OneStopOfficeAccessInfo", (c, badge) => new OneStopOfficeAccessInfoResponse { Value = S.Access(badge) }.Ok());
 
-            // E39: joins the queue unless already in it.
+            // Joins the queue unless already in it.
             app.Get("/TOTEMOracle/RequireOneStopOfficeAccess", (c, badge) =>
             {
                 var a = S.Access(badge);
@@ -62,7 +62,7 @@ namespace DRALETO.Stubs.WebApi
                 return new OneStopOfficeAccessInfoResponse { Value = S.Access(badge) }.Ok();
             });
 
-            // E42: the answer to GATECYCLE_ERROR; present keeps the place, absent leaves the queue.
+            // The answer to GATECYCLE_ERROR; present keeps the place, absent leaves the queue.
             app.Post<PresenceConfirmationDTO>("/TOTEMOracle/ConfirmPresenceOSOAccessQueue", (c, badge, d) =>
             {
                 var a = S.Access(badge);
@@ -76,7 +76,7 @@ namespace DRALETO.Stubs.WebApi
 
             app.Get("/TOTEMOracle/LockedAreas", (c, badge) => new LockedAreaInfoDTOResponse { Value = S.Seed.LockedAreas }.Ok());
 
-            // E44: Order is how many tickets of the queue will be called first; 0 once called.
+            // Order is how many tickets of the queue will be called first; 0 once called.
             app.Get("/TOTEMOracle/EstimatiedQueuePosition", (c, badge) =>
             {
                 var t = S.OpenTicket(badge);
@@ -90,7 +90,7 @@ namespace DRALETO.Stubs.WebApi
                 }.Ok();
             });
 
-            // E45: the tickets now called to a counter.
+            // The tickets now called to a counter.
             app.Get("/TOTEMOracle/CurrentTicketStatus", (c, badge) => new CurrentTicketStatusResponse
             {
                 Value = S.Tickets.Select(o => o.Ticket).Where(t => t.DATAORA_FIN == null && t.NUM_SPORTELLO != null)

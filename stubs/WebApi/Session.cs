@@ -21,7 +21,7 @@ using static DRALETO.Stubs.WebApi.Wire;
 namespace DRALETO.Stubs.WebApi
 {
     /// <summary>
-    /// The calls of shared/notes/http-endpoints.md, one Map method per group.
+    /// Every call the app makes through HttpHelper, one Map method per group.
     /// </summary>
     public static partial class Endpoints
     {
@@ -29,7 +29,7 @@ namespace DRALETO.Stubs.WebApi
 
         public static void MapSession(WebApplication app)
         {
-            // E1: no client version is known as valid, so EndDate is before any date the app can
+            // No client version is known as valid, so EndDate is before any date the app can
             // have and its expiry check stops it; Endpoint is this server.
             Func<HttpContext, object> raw = c => new RawConfigurationElement
             {
@@ -43,7 +43,7 @@ namespace DRALETO.Stubs.WebApi
 
             app.Anon("/SystemSettings", c => S.Seed.Settings);
 
-            // E3: the culture asked for, else one of the same language, else the first.
+            // The culture asked for, else one of the same language, else the first.
             app.Anon("/StringLocalizzation/{culture}", c => new StringDTO
             {
                 LastDataChange = S.Seed.StringsLastDataChange,
@@ -60,7 +60,7 @@ namespace DRALETO.Stubs.WebApi
                 return new DeviceTokenDTO { OldToken = d.OldToken, NewToken = d.NewToken, Platform = d.Platform, Enable = d.Enable, LastBadge = 0, BadgeID = badge };
             });
 
-            // E5: the app reads the reply as a Task, so the body stays empty.
+            // The app reads the reply as a Task, so the body stays empty.
             app.Post<RootingPermissionDTO>("/TASOracle/SetRootingPermissionStatistics", (c, badge, d) =>
             {
                 S.RootingStats.Add(d);
