@@ -1,22 +1,10 @@
-using System;
-using System.Globalization;
-using Xamarin.Forms;
-
 namespace DRALETO.Mobile.Trasportatori.Converters
 {
     /// <summary>
-    /// Text colour of a quantity button from its enabled flag: white when enabled, gray when not.
+    /// Text colour of a quantity button from its enabled flag: the same rule as BtnTextColorConverter
+    /// (white when enabled, gray when not), under the name LoadEmptyQtyPage declares.
     /// </summary>
-    public class ColorQtaContainerButtonConverter : IValueConverter
+    public class ColorQtaContainerButtonConverter : BtnTextColorConverter
     {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            return (bool)value ? Color.White : Color.Gray;
-        }
-
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            throw new NotImplementedException();
-        }
     }
 }
