@@ -26,6 +26,9 @@ namespace DeviceHost
         long lastWork, lasting; int pending; // queued or running
         /// <summary>Device.StartTimer timers now waiting (the app's pollers).</summary>
         public int HostTimers;
+        /// <summary>The work now running is a timer's tick: by itself (a countdown's label) it is no
+        /// work; what it starts (a request, a post, a delay) is seen as such.</summary>
+        public bool Tick;
         public readonly Thread Thread;
         public Action<Exception> Error = e => Console.WriteLine(e);
         public Action AfterEach = () => { };
@@ -38,7 +41,7 @@ namespace DeviceHost
                 foreach (var work in queue.GetConsumingEnumerable())
                 {
                     try { work(); AfterEach(); } catch (Exception e) { Error(e); }
-                    finally { lastWork = clock.ElapsedMilliseconds; Interlocked.Decrement(ref pending); }
+                    finally { if (!Tick) lastWork = clock.ElapsedMilliseconds; Tick = false; Interlocked.Decrement(ref pending); }
                 }
             }) { IsBackground = true, Name = "main" };
             Thread.Start();
@@ -137,6 +140,7 @@ namespace DeviceHost
             void Fire()
             {
                 bool again = false;
+                loop.Tick = true;
                 try { again = callback(); }
                 finally
                 {
