@@ -44,9 +44,6 @@ namespace DRALETO.Mobile.Trasportatori.Tests
         /// <summary>Answers the oldest pending dialog; returns its title and message.</summary>
         string Answer(string button = "1")
         {
-            // The host can take a running app pause (the 1 s before the plate question) for idle.
-            for (int i = 0; i < 20 && !Phone.Pending.Any(); i++)
-                Phone.RunUntilIdle();
             var d = Phone.Pending.First();
             Phone.Answer(button);
             return d.Title + " " + d.Message;

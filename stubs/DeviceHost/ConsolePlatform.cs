@@ -4,6 +4,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Diagnostics.Tracing;
 using System.IO;
 using System.Net.Http;
 using System.Reflection;
@@ -38,6 +39,7 @@ namespace DeviceHost
             Thread = new Thread(() =>
             {
                 SetSynchronizationContext(this);
+                DelayWatch.App.Value = true;
                 foreach (var work in queue.GetConsumingEnumerable())
                 {
                     try { work(); AfterEach(); } catch (Exception e) { Error(e); }
@@ -66,9 +68,9 @@ namespace DeviceHost
         }
 
         /// <summary>Idle: nothing queued or running, no HTTP request unanswered, and quiet for
-        /// longMs; or quiet for settleMs with no timers beyond the lasting ones (HTTP pool cleaners,
-        /// seen after a long quiet), so a pending Task.Delay (the app waits up to 1 s before its
-        /// calls) still counts as work.</summary>
+        /// longMs; or quiet for settleMs with no Task.Delay waiting (the app waits up to 1 s before
+        /// its calls) and no timers beyond the lasting ones (HTTP pool cleaners, seen after a long
+        /// quiet).</summary>
         public bool WaitIdle(TimeSpan timeout, int settleMs = 200, int longMs = 1500)
         {
             var end = clock.ElapsedMilliseconds + (long)timeout.TotalMilliseconds;
@@ -82,7 +84,7 @@ namespace DeviceHost
                 if (pending == 0 && HttpWatch.InFlight == 0)
                 {
                     if (quiet >= longMs) { lasting = timers; return true; }
-                    if (quiet >= settleMs && timers <= lasting) return true;
+                    if (quiet >= settleMs && timers <= lasting && DelayWatch.Waiting == 0) return true;
                 }
             }
             return false;
@@ -105,6 +107,29 @@ namespace DeviceHost
         }
         public void OnCompleted() { }
         public void OnError(Exception error) { }
+    }
+
+    /// <summary>Counts the app's Task.Delay waits not yet ended, from the runtime's task events: a
+    /// timer ending elsewhere in the process then can't hide one of the app's pauses.</summary>
+    sealed class DelayWatch : EventListener
+    {
+        /// <summary>Set on the main thread, so true in all the app's work that flows from it.</summary>
+        public static readonly AsyncLocal<bool> App = new AsyncLocal<bool>();
+        static readonly HashSet<int> waits = new HashSet<int>();
+        static DelayWatch watch;
+        public static int Waiting { get { lock (waits) return waits.Count; } }
+        public static void Start() { lock (waits) watch ??= new DelayWatch(); }
+        protected override void OnEventSourceCreated(EventSource source)
+        {
+            // Keyword 8 (AsyncCausalityOperation): TraceOperationBegin (14) and TraceOperationEnd (15).
+            if (source.Name == "System.Threading.Tasks.TplEventSource") EnableEvents(source, EventLevel.Informational, (EventKeywords)8);
+        }
+        protected override void OnEventWritten(EventWrittenEventArgs e)
+        {
+            lock (waits)
+                if (e.EventId == 14 && (string)e.Payload[1] == "Task.Delay" && App.Value) waits.Add((int)e.Payload[0]);
+                else if (e.EventId == 15) waits.Remove((int)e.Payload[0]);
+        }
     }
 
     /// <summary>Forms' platform services: main thread, timers, sizes, hashes; RuntimePlatform "Android".</summary>

@@ -75,6 +75,7 @@ namespace DeviceHost
         public void Start()
         {
             HttpWatch.Start();
+            DelayWatch.Start();
             OnMain(() =>
             {
                 if (CultureInfo.CurrentCulture.Name == "") // a phone always has a locale
