@@ -24,12 +24,7 @@ namespace DeviceHost
     {
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Stopwatch clock = Stopwatch.StartNew();
-        long lastWork, lasting; int pending; // queued or running
-        /// <summary>Device.StartTimer timers now waiting (the app's pollers).</summary>
-        public int HostTimers;
-        /// <summary>The work now running is a timer's tick: by itself (a countdown's label) it is no
-        /// work; what it starts (a request, a post, a delay) is seen as such.</summary>
-        public bool Tick;
+        long lastWork; int pending; // queued or running
         public readonly Thread Thread;
         public Action<Exception> Error = e => Console.WriteLine(e);
         public Action AfterEach = () => { };
@@ -43,7 +38,7 @@ namespace DeviceHost
                 foreach (var work in queue.GetConsumingEnumerable())
                 {
                     try { work(); AfterEach(); } catch (Exception e) { Error(e); }
-                    finally { if (!Tick) lastWork = clock.ElapsedMilliseconds; Tick = false; Interlocked.Decrement(ref pending); }
+                    finally { lastWork = clock.ElapsedMilliseconds; Interlocked.Decrement(ref pending); }
                 }
             }) { IsBackground = true, Name = "main" };
             Thread.Start();
@@ -67,26 +62,15 @@ namespace DeviceHost
             return done.Task.GetAwaiter().GetResult();
         }
 
-        /// <summary>Idle: nothing queued or running, no HTTP request unanswered, and quiet for
-        /// longMs; or quiet for settleMs with no Task.Delay waiting (the app waits up to 1 s before
-        /// its calls) and no timers beyond the lasting ones (HTTP pool cleaners, seen after a long
-        /// quiet).</summary>
-        public bool WaitIdle(TimeSpan timeout, int settleMs = 200, int longMs = 1500)
+        /// <summary>Idle: nothing queued or running, no HTTP request unanswered, none of the app's
+        /// Task.Delay pauses waiting (it waits up to 1 s before its calls), and quiet for settleMs.
+        /// Device.StartTimer's waits (the app's pollers, a countdown) and other timers are not work.</summary>
+        public bool WaitIdle(TimeSpan timeout, int settleMs = 200)
         {
             var end = clock.ElapsedMilliseconds + (long)timeout.TotalMilliseconds;
-            for (long seen = -1; clock.ElapsedMilliseconds < end; Thread.Sleep(10))
-            {
-                long timers = Timer.ActiveCount - HostTimers;
-                // A timer made or ended (the app's delay, an HTTP timeout) is work too.
-                if (seen != (seen = timers)) lastWork = clock.ElapsedMilliseconds;
-                long quiet = clock.ElapsedMilliseconds - lastWork;
-                lasting = Math.Min(lasting, timers);
-                if (pending == 0 && HttpWatch.InFlight == 0)
-                {
-                    if (quiet >= longMs) { lasting = timers; return true; }
-                    if (quiet >= settleMs && timers <= lasting && DelayWatch.Waiting == 0) return true;
-                }
-            }
+            for (; clock.ElapsedMilliseconds < end; Thread.Sleep(10))
+                if (pending == 0 && HttpWatch.InFlight == 0 && DelayWatch.Waiting == 0 && clock.ElapsedMilliseconds - lastWork >= settleMs)
+                    return true;
             return false;
         }
 
@@ -109,8 +93,8 @@ namespace DeviceHost
         public void OnError(Exception error) { }
     }
 
-    /// <summary>Counts the app's Task.Delay waits not yet ended, from the runtime's task events: a
-    /// timer ending elsewhere in the process then can't hide one of the app's pauses.</summary>
+    /// <summary>Counts the app's Task.Delay waits not yet ended, from the runtime's task events, so
+    /// that other timers in the process neither hide nor prolong them.</summary>
     sealed class DelayWatch : EventListener
     {
         /// <summary>Set on the main thread, so true in all the app's work that flows from it.</summary>
@@ -165,17 +149,15 @@ namespace DeviceHost
             void Fire()
             {
                 bool again = false;
-                loop.Tick = true;
                 try { again = callback(); }
                 finally
                 {
-                    if (again) { Interlocked.Increment(ref loop.HostTimers); timer.Change(interval, Timeout.InfiniteTimeSpan); }
+                    if (again) timer.Change(interval, Timeout.InfiniteTimeSpan);
                     else lock (timers) { timers.Remove(timer); timer.Dispose(); }
                 }
             }
-            timer = new Timer(_ => { Interlocked.Decrement(ref loop.HostTimers); loop.Post(__ => Fire(), null); });
+            timer = new Timer(_ => loop.Post(__ => Fire(), null));
             lock (timers) timers.Add(timer);
-            Interlocked.Increment(ref loop.HostTimers);
             timer.Change(interval, Timeout.InfiniteTimeSpan);
         }
     }
