@@ -119,16 +119,15 @@ namespace DRALETO.Mobile.Trasportatori.Tests
         }
 
         [Fact]
-        public void ConfigurationSavesPasswordsWithABackupAndNamesKnownKeysForAnUnknownOne()
+        public void ConfigurationSavesPasswordsLeavingNoBackupAndNamesKnownKeysForAnUnknownOne()
         {
             DraletoCommonConfiguration configuration = DraletoCommonConfigurationManager.Instance.CurrentConfiguration;
             string file = Path.Combine(AppContext.BaseDirectory, "DRALETOPassWord.Config.json");
-            string old = File.ReadAllText(file);
+            string[] backups = Directory.GetFiles(AppContext.BaseDirectory, "DRALETOPassWord.Config._*.bak");
 
             configuration.SavePassConfiguration();
 
-            string backup = Directory.GetFiles(AppContext.BaseDirectory, "DRALETOPassWord.Config._*.bak").Max();
-            Assert.Equal(old, File.ReadAllText(backup));
+            Assert.Equal(backups, Directory.GetFiles(AppContext.BaseDirectory, "DRALETOPassWord.Config._*.bak"));
             Assert.Contains("\"UserName\": \"driver\"", File.ReadAllText(file));
             Assert.Equal(2, configuration.CommonConfig.ClientNumPerEndPoint);
             var error = Assert.Throws<Exception>(() => configuration.GetPasswordInfo("Oracle"));

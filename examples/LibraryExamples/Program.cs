@@ -40,7 +40,7 @@ namespace DRALETO.Examples
 
         /// <summary>
         /// Loads the three configuration files: the clear password is encrypted with ProtectedData
-        /// and the password file rewritten, the old one kept as a backup.
+        /// and the password file rewritten, its clear-text backup deleted once the write succeeds.
         /// </summary>
         private static void ProtectedPasswords()
         {
@@ -50,7 +50,7 @@ namespace DRALETO.Examples
             Console.WriteLine("password file before load: " + OneLine(File.ReadAllText(file)));
             DraletoCommonConfiguration configuration = DraletoCommonConfigurationManager.Instance.CurrentConfiguration;
             Console.WriteLine("password file after load:  " + OneLine(File.ReadAllText(file)));
-            Console.WriteLine("backup: " + Path.GetFileName(Directory.GetFiles(folder, "DRALETOPassWord.Config._*.bak").Max()));
+            Console.WriteLine("backups left: " + Directory.GetFiles(folder, "DRALETOPassWord.Config._*.bak").Length);
             CredentialDb credential = configuration.GetPasswordInfo("NetWorkCredential");
             Console.WriteLine($"PasswordClear of [{credential.Key}]: {credential.PasswordClear}");
             UnknownKey(configuration);

@@ -188,6 +188,8 @@ namespace Draleto.Common.Configuration
 					outputFile.Write(output);
 				}
 
+				File.Delete(backupFileName);
+
 			}
 
 			catch
