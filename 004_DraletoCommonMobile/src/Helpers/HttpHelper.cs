@@ -27,7 +27,7 @@ namespace Draleto.Common.Mobile.Helpers
             {
                 HttpClientHandler handler = new HttpClientHandler
                 {
-                    ServerCertificateCustomValidationCallback = (message, cert, chain, errors) => { return true; }
+                    ServerCertificateCustomValidationCallback = (message, cert, chain, errors) => { return errors == System.Net.Security.SslPolicyErrors.None; }
                 };
 
                 _AnonymousClient = new HttpClient(handler)
@@ -90,7 +90,7 @@ namespace Draleto.Common.Mobile.Helpers
                     {
                         HttpClientHandler handler = new HttpClientHandler
                         {
-                            ServerCertificateCustomValidationCallback = (message, cert, chain, errors) => { return true; }
+                            ServerCertificateCustomValidationCallback = (message, cert, chain, errors) => { return errors == System.Net.Security.SslPolicyErrors.None; }
                         };
 
                         httpClient = new HttpClient(handler);
@@ -125,6 +125,7 @@ namespace Draleto.Common.Mobile.Helpers
                 try
                 {
                     var response = await GetClient(Token).PostAsync(Uri, content);
+                    i = MAXTRIES;
                     var retObj = await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri, content, onSuccess, displayDefaultMessageOnError, goBack);
                     return retObj;
                 }
@@ -166,12 +167,15 @@ namespace Draleto.Common.Mobile.Helpers
                             break;
                         case HttpRequestTypeEnum.POST:
                             response = await GetClient(Token).PostAsync(Uri, content);
+                            i = MAXTRIES;
                             break;
                         case HttpRequestTypeEnum.PUT:
                             response = await GetClient(Token).PutAsync(Uri, content);                       
+                            i = MAXTRIES;
                             break;
                         case HttpRequestTypeEnum.DELETE:
                             response = await GetClient(Token).DeleteAsync(Uri);                            
+                            i = MAXTRIES;
                             break;
                         default:
                             throw new Exception("ERR_TYPE HTTP_REQUEST_NOTSELECTED");
