@@ -253,9 +253,11 @@ namespace DRALETO.Mobile.Trasportatori.Tests
             LogHelper.SendLog(null, Backend.Url + "SendLog");
             Assert.True(Until(() => Sent("first line") > 0));
             LogHelper.Write(LogType.Error, "HomeProfileTests", "second line");
+            LogHelper.Write(LogType.Error, "Home_Profile", "booking BKG_0001");
             LogHelper.SendLog(null, Backend.Url + "SendLog");
 
             Assert.True(Until(() => Sent("second line") > 0));
+            Assert.Equal(1, Sent("Home_Profile booking BKG_0001"));
             Assert.Equal(1, Sent("first line"));
         }
 

@@ -117,27 +117,27 @@ namespace Draleto.Common.Mobile.Helpers
                 }
                 foreach (var fullLog in allLogs)
                 {
-                    // A field's value is the text after its first underscore only, so anything
-                    // past a second "_" in a value is lost.
+                    // A field's value is all the text after its first underscore, so a value may
+                    // itself contain "_".
                     var elements = fullLog.Split('\t').ToList();
                     logToSend.Add(new AppLogDTO()
                     {
                         Timestamp = elements.Any(t => t.Split('_')[0] == LogElementsEnum.Timestamp.ToString()) ? 
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Timestamp.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Timestamp.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         LogType = elements.Any(t => t.Split('_')[0] == LogElementsEnum.LogType.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.LogType.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.LogType.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         Sender = elements.Any(t => t.Split('_')[0] == LogElementsEnum.Sender.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Sender.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Sender.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         Message = elements.Any(t => t.Split('_')[0] == LogElementsEnum.Msg.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Msg.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Msg.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         Platform = elements.Any(t => t.Split('_')[0] == LogElementsEnum.RuntimePlatform.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.RuntimePlatform.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.RuntimePlatform.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         PlatformVersion = elements.Any(t => t.Split('_')[0] == LogElementsEnum.AppVersion.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.AppVersion.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.AppVersion.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         Badge = elements.Any(t => t.Split('_')[0] == LogElementsEnum.Badge.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Badge.ToString()).Split('_')[1])) : string.Empty,
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Badge.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty,
                         Category = elements.Any(t => t.Split('_')[0] == LogElementsEnum.Category.ToString()) ?
-                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Category.ToString()).Split('_')[1])) : string.Empty
+                                Convert.ToBase64String(Encoding.Default.GetBytes(elements.Single(itm => itm.Split('_')[0] == LogElementsEnum.Category.ToString()).Split(new[] { '_' }, 2)[1])) : string.Empty
                     });
                 }
                 // Every field has been Base64-encoded with Encoding.Default before being
