@@ -77,6 +77,7 @@ namespace Draleto.Common.Mobile.Model
       if (result == null)
       {
         // A null result hides the main content and leaves the busy indicator on.
+        PageID--;
         InnerMainVisibility = false;
         return;
       }
