@@ -306,7 +306,7 @@ namespace DRALETO.Localization.DRIVER
                                  var s = new LocalizationConfig<DRIVERLocalizationKeys>(
                                         new Dictionary<ApplicationLang<DRIVERLocalizationKeys>, String> {
                                             { LANG_ITA, "Il campo PIN non può essere lasciato vuoto!"},
-                                            { LANG_ENG,"PIN field can be null."},
+                                            { LANG_ENG,"PIN field cannot be left empty!"},
                                 });
 
                         s.Code = "ALERTPINNULL";
