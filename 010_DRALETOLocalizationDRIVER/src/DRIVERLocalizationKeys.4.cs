@@ -203,7 +203,7 @@ namespace DRALETO.Localization.DRIVER
                new Dictionary<ApplicationLang<DRIVERLocalizationKeys>, string>()
                {
                     { LANG_ITA, "Il preavviso è stato aggiornato correttamente." },
-                    { LANG_ENG, "Il preavviso è stato aggiornato correttamente." }
+                    { LANG_ENG, "The mission has been updated successfully." }
                })
            {
                Code = "ALERTCONFIRMJOBDELETED"
