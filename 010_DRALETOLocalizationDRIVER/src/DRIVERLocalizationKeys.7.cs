@@ -191,13 +191,13 @@ namespace DRALETO.Localization.DRIVER
 
         /// <summary>
         /// Shown when the badge field is left empty. The Italian text says the field cannot be left
-        /// empty, and the English text does not say the same thing.
+        /// empty, and the English text says the same thing.
         /// </summary>
         public static LocalizationConfig<DRIVERLocalizationKeys> ALERTBADGENULL => new LocalizationConfig<DRIVERLocalizationKeys>(
                     new Dictionary<ApplicationLang<DRIVERLocalizationKeys>, string>()
                     {
                         { LANG_ITA  , "Il campo badge non può essere lasciato vuoto!" },
-                        { LANG_ENG ,  "Badge field can be null." },
+                        { LANG_ENG ,  "Badge field cannot be left empty!" },
                     })
         {
             Code = "ALERTBADGENULL"
