@@ -142,12 +142,12 @@ namespace DRALETO.Localization.ROSTER
         { Code = "ERRORMESSAGE_INSERTSICKNESSABSENCE_FUTUREDAY" };
 
         /// <summary>
-        /// The Code carries the FUTUREDAY suffix shared with the delay and sickness entries, but
-        /// the text differs from theirs.
+        /// The Code carries the FUTUREDAY suffix shared with the delay and sickness entries, and
+        /// the text matches theirs.
         /// </summary>
         public static LocalizationConfig<ROSTERLocalizationKeys> ERRORMESSAGE_HOLIDAY_FUTUREDAY => new LocalizationConfig<ROSTERLocalizationKeys>(new Dictionary<ApplicationLang<ROSTERLocalizationKeys>, string>
         {
-            { LANG_ITA, "Data valida" }
+            { LANG_ITA, "Data non valida" }
         })
         { Code = "ERRORMESSAGE_HOLIDAY_FUTUREDAY" };
 
