@@ -233,6 +233,7 @@ namespace DRALETO.Mobile.Trasportatori.Helpers
                     // The id is taken from the response so later calls use the mission the backend
                     // returned.
                     missionCtx.Id = truckMissionResp.Id;
+                    missionCtx.RowVersion = truckMissionResp.RowVersion;
                     missionCtx.Jobs = pageCtxJob;
 
                     // Pre-notice status is rechecked because the job list was just rebuilt without
