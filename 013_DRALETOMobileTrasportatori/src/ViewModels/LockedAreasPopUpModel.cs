@@ -29,6 +29,7 @@ namespace DRALETO.Mobile.Trasportatori.ViewModels
                 {
                     _lockedAreasList = value;
                     OnPropertyChanged(nameof(LockedAreasList));
+                    OnPropertyChanged(nameof(BlockedAreasListViewHeight));
                 }
             }
         }
