@@ -65,6 +65,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Intechange
 			ctx.ActivityVisibility = true;
 			// ChiamataHttp
 			await HttpHelper.GET<TruckMissionsResponse, DRIVERLocalizationKeys>(null, GlobalObs.BaseUrl + "TASOracle/GetActiveInterchange/", DependencyService.Get<IDependecyServices>().GetValueForKey("TOKEN", TypeCode.String) as string, OnSuccessLoadContext);
+			ctx.ActivityVisibility = false;
 		}
 
 
