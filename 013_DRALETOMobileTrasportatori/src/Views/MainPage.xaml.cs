@@ -115,7 +115,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
             {
                 // A value of 0 means no completion request is pending, so the plain missions list
                 // is shown.
-                var missionId = (int)dependencyServices.GetValueForKey("COMPLETIONREQUESTFORMISSIONID", TypeCode.Int32);
+                var missionId = (int?)dependencyServices.GetValueForKey("COMPLETIONREQUESTFORMISSIONID", TypeCode.Int32) ?? 0;
                 if (missionId == 0)
                 {
                     await Navigation.PushAsync(new MissionsPage(), false);
@@ -491,9 +491,9 @@ namespace DRALETO.Mobile.Trasportatori.Views
                 lastUpdate = lastUpdateDate;
 
             // When LASTSETTINGUPDATE is missing or unparseable, lastUpdate stays at MinValue, so
-            // the settings are fetched. Otherwise they are fetched only after pollingTime minutes
-            // have passed.
-            if (DateTime.Now > lastUpdate.AddMinutes((int)pollingTime))
+            // the settings are fetched. They are also fetched when no polling time is stored.
+            // Otherwise they are fetched only after pollingTime minutes have passed.
+            if (!pollingTime.HasValue || DateTime.Now > lastUpdate.AddMinutes((int)pollingTime))
             {
                 await HttpHelper.GET<List<SystemSettingDTO>, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "SystemSettings", null, OnSuccessLoadingSettings, displayDefaultMessageOnError: false);
             }
@@ -590,8 +590,8 @@ namespace DRALETO.Mobile.Trasportatori.Views
             if (!string.IsNullOrEmpty(lastUpdateStr) && DateTime.TryParse(lastUpdateStr, out DateTime lastUpdateDate))
                 lastUpdate = lastUpdateDate;
 
-            // A polling time of zero or less forces a download on every call.
-            if (pollingTime <= 0 || DateTime.Now > lastUpdate.AddMinutes((int)pollingTime))
+            // A missing polling time, or one of zero or less, forces a download on every call.
+            if (!pollingTime.HasValue || pollingTime <= 0 || DateTime.Now > lastUpdate.AddMinutes((int)pollingTime))
             {
                 string uri = $"{GlobalObs.BaseUrl}StringLocalizzation/{System.Web.HttpUtility.UrlEncode(System.Globalization.CultureInfo.CurrentUICulture.Name)}";
 
