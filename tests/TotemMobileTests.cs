@@ -131,6 +131,9 @@ namespace DRALETO.Mobile.Trasportatori.Tests
             Phone.Type(1, "MSCU1234567");
             Phone.Tap("Prosegui");
             Assert.Contains("GAMMA FORWARDING", Phone.Screen());
+            Phone.Tap(2); // the step 1 cover: back to the container code
+            Phone.Tap("Prosegui");
+            Assert.Contains("GAMMA FORWARDING", Phone.Screen());
             Phone.Type(3, "BETA");
             Assert.DoesNotContain("GAMMA", Phone.Screen());
             Phone.Tap("BETA LOGISTICA SPA");

@@ -117,7 +117,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
             ctx.Arrow1Visibility = false;
 
-            ctx.ForwarderList = null;
+            ctx.ForwarderList = new List<Forwarder>();
 
             ctx.ForwarderName = String.Empty;
 
