@@ -114,8 +114,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
 
 
         /// <summary>
-        /// Both void calls run one after another when confirmed; each success handler pops the
-        /// page, so two successes could pop twice.
+        /// Both void calls run one after another when confirmed; the first success handler to run
+        /// pops the page and the later one then leaves it as is.
         /// </summary>
         private async void Annulla_Clicked(object sender, EventArgs e)
         {
@@ -129,11 +129,13 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                 // Local token shadows the field and is read fresh, so cancelling works even before
                 // LoadModel has finished.
                 string authenticationToken = (string)this.DependencyServices.GetValueForKey("TOKEN", TypeCode.String) ?? string.Empty;
+                bool popped = false;
 
                 // Annullamento processo OSO
                 await HttpHelper.GET<OneStopOfficeAccessInfoResponse, DRALETO.Localization.DRIVER.DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/VoidOneStopOfficeAccess",
                     authenticationToken, async obj =>
                     {
+                        popped = true;
                         await this.Navigation.PopAsync();
                     });
 
@@ -143,6 +145,10 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                     {
                         // False from the server means the request was not voided; the page stays
                         // and an error is shown.
+                        if (popped)
+                        {
+                            return;
+                        }
                         if (obj.Value)
                         {
                             await this.Navigation.PopAsync();
