@@ -43,7 +43,7 @@ namespace DRALETO.Mobile.Trasportatori.Droid
         {
             // Data-only messages have no notification payload, and GetNotification() then returns
             // null.
-            ShowLocalNotification(message.GetNotification().Body, message.Data);
+            ShowLocalNotification(message.GetNotification()?.Body, message.Data);
         }
 
         private void ShowLocalNotification(string messageBody, IDictionary<string, string> data)
