@@ -57,7 +57,7 @@ namespace DRALETO.Mobile.Trasportatori.Droid
 
 
             // Without Play Services no location client is created, and
-            // StartRequestingLocationUpdates would then fail on null fields.
+            // StartRequestingLocationUpdates then requests nothing.
             if (IsPlayServicesAvailable())
             {
                 locationRequest = new LocationRequest()
@@ -173,6 +173,10 @@ namespace DRALETO.Mobile.Trasportatori.Droid
         {
             // Calling this again with the same callback replaces the earlier request instead of
             // adding a new one.
+            if (fusedLocationProviderClient == null || locationRequest == null)
+            {
+                return;
+            }
             await fusedLocationProviderClient.RequestLocationUpdatesAsync(locationRequest, locationCallback, null);
         }
 
