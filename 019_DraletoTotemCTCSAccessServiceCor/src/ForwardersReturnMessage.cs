@@ -4,8 +4,8 @@ using Draleto.Totem.CTCSAccessService.Core.DTO;
 namespace Draleto.Totem.CTCSAccessService.Core
 {
     /// <summary>
-    /// Each forwarder is rendered through ForwarderDTO.ToString and joined with "-". Value must be
-    /// non-null, because string.Join throws on a null sequence.
+    /// Each forwarder is rendered through ForwarderDTO.ToString and joined with "-". A null Value
+    /// renders as an empty string.
     /// </summary>
     public class ForwardersReturnMessage: BaseReturnMessage
     {
@@ -13,7 +13,7 @@ namespace Draleto.Totem.CTCSAccessService.Core
 
         public override string ToString()
         {
-            return string.Join<ForwarderDTO>("-", Value);
+            return string.Join<ForwarderDTO>("-", Value ?? new List<ForwarderDTO>());
         }
 
     }
