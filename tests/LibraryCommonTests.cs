@@ -18,7 +18,7 @@ namespace DRALETO.Mobile.Trasportatori.Tests
 {
     /// <summary>
     /// Starts the IBaseService stand-in on a free loopback port, after writing the three
-    /// configuration files 003 looks for next to the tests (password not clear, so loading needs no
+    /// configuration files Draleto.Common looks for next to the tests (password not clear, so loading needs no
     /// ProtectedData), and stops it at the end.
     /// </summary>
     public sealed class LibraryBaseServiceFixture : IDisposable

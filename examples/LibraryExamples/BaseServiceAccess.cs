@@ -6,7 +6,7 @@ using Draleto.Common.Configuration;
 namespace DRALETO.Examples
 {
     /// <summary>
-    /// WCF client of 003's IBaseService. The parameterless constructor passes a binding and an
+    /// WCF client of Draleto.Common's IBaseService. The parameterless constructor passes a binding and an
     /// address (ClientBase without them looks for a config file); ClientProxy sets the real address.
     /// </summary>
     public class BaseServiceClient : ClientBase<IBaseService>, IBaseService

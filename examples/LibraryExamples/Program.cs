@@ -1,6 +1,7 @@
 // Example program for the library calls no app job reaches, each printing its results:
-// 1. 003 configuration with protected passwords, 2. 003 WCF client pool, 3. 003 hashing,
-// 4. 002 container-verification requests, 5. helpers of 003, 008, 016, 019 and 020.
+// 1. Draleto.Common configuration with protected passwords, 2. Draleto.Common WCF client pool, 3. Draleto.Common hashing,
+// 4. Welratix.Totem.VerificaContenitore.Core container-verification requests, 5. helpers of Draleto.Common, DRALETO.Configuration.Service,
+// DRALETO.Mobile.Trasportatori.WebAPI.DTO, Draleto.Totem.CTCSAccessService.Core and Draleto.Totem.OracleAccessService.Core.
 // "mono LibraryExamples.exe protected" (net48) runs the ProtectedData steps of part 1, which need
 // Windows or Mono; "dotnet LibraryExamples.dll" (net10.0) runs the rest. ../run runs both in turn.
 using System;
@@ -132,7 +133,7 @@ namespace DRALETO.Examples
 
         private static void Requests()
         {
-            Console.WriteLine("== 4. Container-verification requests (002)");
+            Console.WriteLine("== 4. Container-verification requests (Welratix.Totem.VerificaContenitore.Core)");
             var importFull = new ImportFullInfoDTO { LicensePlate = " ab123cd ", BadgeId = 42, ContainerCode = " msku1234565 ", SvincoloPin = " x7k2 " };
             VerificaContenitoreInfoDTO[] requests =
             {
@@ -156,7 +157,7 @@ namespace DRALETO.Examples
 
         private static void Helpers()
         {
-            Console.WriteLine("== 5. Helpers of 003, 008, 016, 019, 020");
+            Console.WriteLine("== 5. Helpers of Draleto.Common, DRALETO.Configuration.Service, DRALETO.Mobile.Trasportatori.WebAPI.DTO, Draleto.Totem.CTCSAccessService.Core, Draleto.Totem.OracleAccessService.Core");
             var wrapped = new InvalidOperationException("call failed", new TimeoutException("no answer in 30 s"));
             var ownType = new InvalidOperationException("outer call failed", new InvalidOperationException("inner call failed"));
             Console.WriteLine($"ExceptionHelper.GetMostInnerExceptionMessage: wrapped [{ExceptionHelper.GetMostInnerExceptionMessage(wrapped)}], "

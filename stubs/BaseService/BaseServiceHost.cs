@@ -1,4 +1,4 @@
-// Stands in for a Draleto WCF service exposing 003's IBaseService (IsAlive) over BasicHttpBinding:
+// Stands in for a Draleto WCF service exposing Draleto.Common's IBaseService (IsAlive) over BasicHttpBinding:
 // it answers the SOAP 1.1 IsAlive request on 127.0.0.1 with true, echoing the client's
 // StartClientCall header and adding StartWCFCall/EndWCFCall as the timing inspector reads them.
 using System;

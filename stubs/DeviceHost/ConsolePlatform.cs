@@ -1,4 +1,4 @@
-// Stands in for the phone (the Android host, 014): the platform part of Xamarin.Forms that
+// Stands in for the phone (the Android host, DRALETO.Mobile.Trasportatori.Droid): the platform part of Xamarin.Forms that
 // Forms.Init and the Android renderers give on a device, for a console with no screen.
 using System;
 using System.Collections.Concurrent;

@@ -1,4 +1,4 @@
-// Stands in for the phone (the Android host, 014): the device services 014 gives the app
+// Stands in for the phone (the Android host, DRALETO.Mobile.Trasportatori.Droid): the device services the Android head gives the app
 // (DependecyServices, LocationService), kept in a data folder instead of the phone's storage.
 using System;
 using System.Globalization;
@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 
 namespace DeviceHost
 {
-    /// <summary>014's DependecyServices. The key store is store.json in the data folder (in place of
+    /// <summary>the Android head's DependecyServices. The key store is store.json in the data folder (in place of
     /// the encrypted shared preferences), so a login survives a restart.</summary>
     public sealed class DeviceStore : IDependecyServices
     {
@@ -72,20 +72,20 @@ namespace DeviceHost
         }
 
         public string GetFileDirectory => dir;
-        /// <summary>The app's version name: the version of the app's assembly (013).</summary>
+        /// <summary>The app's version name: the version of the app's assembly (DRALETO.Mobile.Trasportatori).</summary>
         public string GetVersion() => typeof(DRALETO.Mobile.Trasportatori.App).Assembly.GetName().Version.ToString(3);
         /// <summary>As on Android, the API level (34: Android 14).</summary>
         public string GetOSVersion() => "34";
         public string GetIdentifier() => (string)device["Identifier"];
 
-        /// <summary>As 014 with Firebase: the device's push token saved as FCMTOKEN, flagged to be sent.</summary>
+        /// <summary>As the Android head with Firebase: the device's push token saved as FCMTOKEN, flagged to be sent.</summary>
         public async Task ReloadFCMToken()
         {
             await SaveValueForKey("FCMTOKEN", (string)device["FcmToken"]);
             await SaveValueForKey("FLAGFCMTOKENTOSEND", true);
         }
 
-        /// <summary>As 014: into the folder pdfjs of the data folder, overwriting.</summary>
+        /// <summary>As the Android head: into the folder pdfjs of the data folder, overwriting.</summary>
         public async Task<string> SaveFileToDisk(Stream pdfStream, string fileName)
         {
             var path = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "pdfjs")).FullName, fileName);
@@ -96,7 +96,7 @@ namespace DeviceHost
         public void KillAppForDectectedRooting() => kill();
     }
 
-    /// <summary>014's LocationService: the position from a setting ("lat,lng[,altitude]"); none set:
+    /// <summary>the Android head's LocationService: the position from a setting ("lat,lng[,altitude]"); none set:
     /// no fix (null). The location permission is granted.</summary>
     public sealed class FixedLocation : ILocationService
     {

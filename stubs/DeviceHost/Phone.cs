@@ -1,4 +1,4 @@
-// Stands in for the phone (the Android host, 014): starts the real App on the console platform as
+// Stands in for the phone (the Android host, DRALETO.Mobile.Trasportatori.Droid): starts the real App on the console platform as
 // MainActivity does, gives its pages their lifecycle, shows the current page as text and acts on it
 // (taps, typing, picks, back, dialogs). Tests drive this class in-process; Program is a loop over it.
 using System;

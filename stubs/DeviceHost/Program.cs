@@ -1,4 +1,4 @@
-// Stands in for the phone (the Android host, 014): the console you hold in place of the phone.
+// Stands in for the phone (the Android host, DRALETO.Mobile.Trasportatori.Droid): the console you hold in place of the phone.
 // Settings (option or environment variable):
 //   --data DIR       DEVICEHOST_DATA      the phone's storage (key store, files); default ~/.local/share/DraletoDeviceHost
 //   --backend URL    DEVICEHOST_BACKEND   the backend's base URL; App.RAWConfigurationApiURL = URL/RAWConfigurationApi/api/RAWConfiguration;
