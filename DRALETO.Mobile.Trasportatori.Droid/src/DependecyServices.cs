@@ -98,8 +98,7 @@ namespace DRALETO.Mobile.Trasportatori.Droid
         public string GetOSVersion()
         {
             // Returns the API level as a string, for example "33", not the release name.
-            var versionCode = Build.VERSION.Sdk;
-            return versionCode;
+            return Build.VERSION.Sdk;
         }
 
         public Task HapticFeedback(HapticEnums haptic)

@@ -28,8 +28,7 @@ namespace DRALETO.Mobile.Trasportatori.Droid
             if (result.Locations.Any())
             {
                 // A batch may hold several fixes; only the first one is kept.
-                var location = result.Locations.First();
-                activity.location = location;
+                activity.location = result.Locations.First();
             }
         }
     }

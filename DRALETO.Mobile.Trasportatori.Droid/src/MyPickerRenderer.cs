@@ -38,8 +38,7 @@ namespace DRALETO.Mobile.Trasportatori.Droid
 
                 // The cast assumes this renderer only ever gets MyPicker elements, as the export
                 // attribute registers it.
-                var hint = (e.NewElement as MyPicker).PlaceHolder;
-                Control.Hint = hint;
+                Control.Hint = (e.NewElement as MyPicker).PlaceHolder;
 
             }
         }

@@ -504,8 +504,6 @@ namespace Draleto.Common
                 return;
             }
 
-            var uri = clientTyped.Endpoint.Address.Uri;
-
             try
             {
                 connectionDetailLogger.Debug($"[{callId}]| " +

@@ -181,13 +181,12 @@ namespace DRALETO.Mobile.Trasportatori.Views
         {
             var token = dependencyServices.GetValueForKey("TOKEN", TypeCode.String) as string;
             // If the reservation request fails, the callback removes the pending mission id.
-            var response = await HttpHelper.GET<TC_ELIMINA_CODEDTO, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl +
+            return await HttpHelper.GET<TC_ELIMINA_CODEDTO, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl +
                 $"TASOracle/MakeReservation/{missionId}", token,
                     async s =>
                     {
                         await dependencyServices.RemoveKey("COMPLETIONREQUESTFORMISSIONID");
                     });
-            return response;
         }
         private async Task<TC_ELIMINA_CODEDTO> CheckHasReservationOpen()
         {

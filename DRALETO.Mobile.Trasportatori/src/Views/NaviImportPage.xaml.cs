@@ -32,9 +32,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
         {
             var url = $"{GlobalObs.BaseUrl}News/GetImportVasselInformation";
 
-            var g = await HttpHelper.GET<List<ImportVasselInfo>, DRIVERLocalizationKeys>(null, url, null, null, null, true, false);
-
-            return g;
+            return await HttpHelper.GET<List<ImportVasselInfo>, DRIVERLocalizationKeys>(null, url, null, null, null, true, false);
         }
 
         protected override void OnAppearing()
@@ -48,23 +46,21 @@ namespace DRALETO.Mobile.Trasportatori.Views
             {
                 await DisplayHelper.WaitForActivity(250);
 
-                var users = await GetImportVasselInformation();
-
-                var g = users;
+                var vessels = await GetImportVasselInformation();
 
                 // Bound properties are set on the main thread because the fetch runs on a pool
                 // thread.
                 Device.BeginInvokeOnMainThread(() =>
                 {
                     // A null result leaves the previous list and timestamp in place.
-                    if (g != null)
+                    if (vessels != null)
                     {
-                        ctx.ListItems = new System.Collections.ObjectModel.ObservableCollection<ImportVasselInfo>(g);
+                        ctx.ListItems = new System.Collections.ObjectModel.ObservableCollection<ImportVasselInfo>(vessels);
                         // The no-data text sits inside the main content, which an empty list hides.
                         ctx.InnerMainVisibility = true;
                         // An empty list still gets a timestamp, the current device time, because
                         // Max would throw on an empty sequence.
-                        ctx.LastUpdate = g.Any() ? g.Max(t => t.LastUpdate) : DateTime.Now;
+                        ctx.LastUpdate = vessels.Any() ? vessels.Max(t => t.LastUpdate) : DateTime.Now;
                     }
                 });
             });

@@ -54,8 +54,7 @@ namespace Draleto.Common.Mobile.Helpers
                 try
                 {
                     var response = await GetClient(Token).GetAsync(Uri);
-                    var retObj = await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri, null, onSuccess, displayDefaultMessageOnError, goBack);
-                    return retObj;
+                    return await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri, null, onSuccess, displayDefaultMessageOnError, goBack);
                 }
                 catch (Exception ex)
                 {
@@ -126,8 +125,7 @@ namespace Draleto.Common.Mobile.Helpers
                 {
                     var response = await GetClient(Token).PostAsync(Uri, content);
                     i = MAXTRIES;
-                    var retObj = await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri, content, onSuccess, displayDefaultMessageOnError, goBack);
-                    return retObj;
+                    return await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri, content, onSuccess, displayDefaultMessageOnError, goBack);
                 }
                 catch (Exception ex)
                 {
@@ -181,8 +179,7 @@ namespace Draleto.Common.Mobile.Helpers
                             throw new Exception("ERR_TYPE HTTP_REQUEST_NOTSELECTED");
                     }
 
-                    var retObj = await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri,content, onSuccess, displayDefaultMessageOnError, goBack);
-                    return retObj;
+                    return await CheckHttpStatusCode<TResultType, TAPPLICATIONLOCALIZATION>(response, sender, Uri,content, onSuccess, displayDefaultMessageOnError, goBack);
                 }
                 catch (Exception ex)
                 {

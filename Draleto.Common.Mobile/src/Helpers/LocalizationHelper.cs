@@ -33,10 +33,8 @@ namespace Draleto.Common.Mobile.Helpers
         {
             // ToDictionary throws if two properties share the same Code, which makes the whole
             // generic type fail to initialize.
-            var returnDictionary = LocalizationHelper<TAPPLICATIONLOCALIZATION>.GetPropertyList<TAPPLICATIONLOCALIZATION>
-                (typeof(TAPPLICATIONLOCALIZATION), new List<PropertyInfo>()).ToDictionary(tt => ((LocalizationConfig<TAPPLICATIONLOCALIZATION>)tt.GetValue(null)).Code, ttt => (LocalizationConfig<TAPPLICATIONLOCALIZATION>)ttt.GetValue(null));
-
-            return returnDictionary;
+            return LocalizationHelper<TAPPLICATIONLOCALIZATION>.GetPropertyList<TAPPLICATIONLOCALIZATION>
+                (typeof(TAPPLICATIONLOCALIZATION), new List<PropertyInfo>()).ToDictionary(property => ((LocalizationConfig<TAPPLICATIONLOCALIZATION>)property.GetValue(null)).Code, property => (LocalizationConfig<TAPPLICATIONLOCALIZATION>)property.GetValue(null));
         }
 
         /// <summary>

@@ -54,8 +54,7 @@ namespace Draleto.Totem.CTCSAccessService.Core.DTO
                 var month = Convert.ToInt32(t.Substring(4, 2));
                 var year = Convert.ToInt32(t.Substring(0, 4));
 
-                var date = new DateTime(year, month, day);
-                return date;
+                return new DateTime(year, month, day);
             }
         }
         public override string ToString()

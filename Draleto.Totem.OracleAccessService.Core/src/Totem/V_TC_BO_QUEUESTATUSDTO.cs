@@ -41,7 +41,7 @@ namespace Draleto.Totem.OracleAccessService.Core.Totem
         {
             // FREQUENCY, CALLSTACKELEMENTS and NUMERI_FUTURI are not set: the first two stay 0 and
             // NUMERI_FUTURI stays null, not 0.
-            V_TC_BO_QUEUESTATUSDTO toRet = new V_TC_BO_QUEUESTATUSDTO
+            return new V_TC_BO_QUEUESTATUSDTO
             {
                 COD_QUEUE = queues.COD_QUEUE,
                 NUMERI_IN_CODA = default(decimal),
@@ -49,8 +49,6 @@ namespace Draleto.Totem.OracleAccessService.Core.Totem
                 NUMERO_DA_CHIAMARE = default(decimal),
                 DESCRIPTION = queues.DESCRIPTION
             };
-
-            return toRet;
         }
     }
 }

@@ -94,8 +94,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
                 var source = new HtmlWebViewSource();
                 // The response bytes are decoded as UTF-8 and shown as inline HTML rather than
                 // loaded from a URL.
-                var data = Encoding.UTF8.GetString(obj, 0, obj.Length);
-                source.Html = data;
+                source.Html = Encoding.UTF8.GetString(obj, 0, obj.Length);
                 VolantinoWebview.Source = source;
             }
             else

@@ -407,13 +407,11 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
         {
             string token = dependecyObj.GetValueForKey("TOKEN", TypeCode.String) as string;
 
-            var res = await HttpHelper.GET<TC_ELIMINA_CODEDTO, DRIVERLocalizationKeys>(
+            return await HttpHelper.GET<TC_ELIMINA_CODEDTO, DRIVERLocalizationKeys>(
                                                     sender: this,
                                                     Uri: GlobalObs.BaseUrl + $"TASOracle/MakeReservation/{ctx.Id}",
                                                     Token: token
                                                 );
-
-            return res;
         }
     }
 
