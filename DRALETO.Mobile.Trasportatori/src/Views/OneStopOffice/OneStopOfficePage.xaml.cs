@@ -89,7 +89,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
 
             // Each branch sets visibility and rebuilds the step buttons for one server status.
             // Unknown statuses fall to default and leave the screen as it was.
-            switch ((OneStopOfficeAccessInfoEnum)value.Status)
+            switch (value.Status)
             {
                 case OneStopOfficeAccessInfoEnum.TOTEM_PREMIUM_ERROR:
                     ctx.ScrollPrenotazioneTotemVisibility = true;
