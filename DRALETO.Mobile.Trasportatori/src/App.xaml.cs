@@ -17,7 +17,7 @@ namespace DRALETO.Mobile.Trasportatori
 	public partial class App : Application
 	{
 		public static Dictionary<string, Page> pageInstanceDictionary = new Dictionary<string, Page>();
-		internal static long maxLenghtFileLog = 100000000;
+		internal static long maxLenghtFileLog = AppConst.MAXLENGHTFILELOG;
 
 		public const string DnsServerName = "mobileapi.example";
 

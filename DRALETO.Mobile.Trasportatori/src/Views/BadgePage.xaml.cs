@@ -127,10 +127,10 @@ namespace DRALETO.Mobile.Trasportatori.Views
                 }
                 else
                 {
-                    // Page state 2 and the badge are saved before switching view so that a restart
+                    // Page state CONFIRMBADGE and the badge are saved before switching view so that a restart
                     // resumes at PIN entry with the same badge; the same pair is written after a
                     // successful SMS send.
-                    await DependencyServices.SaveValueForKey("PAGESTATE", 2);
+                    await DependencyServices.SaveValueForKey("PAGESTATE", (int)PageState.CONFIRMBADGE);
                     await DependencyServices.SaveValueForKey("BADGE", ctx.Badge);
 
                     ctx.SetStateVisibility(PageState.CONFIRMBADGE);
@@ -334,7 +334,7 @@ namespace DRALETO.Mobile.Trasportatori.Views
                 }
                 else
                 {
-                    await DependencyServices.SaveValueForKey("PAGESTATE", 2);
+                    await DependencyServices.SaveValueForKey("PAGESTATE", (int)PageState.CONFIRMBADGE);
                     await DependencyServices.SaveValueForKey("BADGE", ctx.Badge);
 
                     ctx.SetStateVisibility(PageState.CONFIRMBADGE);
