@@ -188,7 +188,7 @@ namespace Draleto.Common
                                     clientLastCall[nClientId] = DateTime.Now;
                                     // Nulling the slot checks the client out, so no other caller
                                     // can pick it until Run stores it back after a successful
-                                    // call. Slots 135 and RunIsAliveCheck both skip null entries.
+                                    // call. PickRandomClientInternal and RunIsAliveCheck both skip null entries.
                                     clients[nClientId] = null;
                                     return (returnValue, nClientId);
                                 }
