@@ -31,8 +31,8 @@ namespace DRALETO.Mobile.Trasportatori.Droid
             // Not awaited: the request runs on after OnReceive returns, so the notification is
             // cancelled before the POST has finished.
             SendRootingPermissionData();
-            var notification = context.GetSystemService(Context.NotificationService) as NotificationManager;
-            notification.Cancel(1);
+            var notificationManager = context.GetSystemService(Context.NotificationService) as NotificationManager;
+            notificationManager.Cancel(1);
         }
 
         // AUTORIZZZAZIONE ROOT

@@ -22,12 +22,12 @@ namespace DRALETO.Mobile.Trasportatori.Droid
             base.OnElementChanged(e);
 
             // Assumes NewElement is not null; a renderer being detached would throw here.
-            var pippo = e.NewElement;
+            var frame = e.NewElement;
             // Padding is forced to 5 on all sides, overriding any value set in XAML.
-            pippo.Padding = new Thickness(5, 5, 5, 5);
+            frame.Padding = new Thickness(5, 5, 5, 5);
             GradientDrawable gradientDrawable = new GradientDrawable();
-            gradientDrawable.SetColor((int)pippo.BackgroundColor.ToAndroid());
-            gradientDrawable.SetStroke(2, pippo.OutlineColor.ToAndroid());
+            gradientDrawable.SetColor((int)frame.BackgroundColor.ToAndroid());
+            gradientDrawable.SetStroke(2, frame.OutlineColor.ToAndroid());
             gradientDrawable.SetCornerRadius(8f);
             this.SetBackgroundDrawable(gradientDrawable);
         }

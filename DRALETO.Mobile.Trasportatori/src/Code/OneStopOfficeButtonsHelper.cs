@@ -17,7 +17,7 @@ namespace DRALETO.Mobile.Trasportatori.Code
         /// Adds the step whose text has the given localization code; the step added before it
         /// gets the arrow pointing to this one. Only the active step is enabled and coloured.
         /// </summary>
-        public static void AddButton(OneStopOfficeButtonsModel buttons, string key, EventHandler click = null, bool isActive = false, Dictionary<string, string> labelKey = null)
+        public static void AddButton(OneStopOfficeButtonsModel buttons, string key, EventHandler click = null, bool isActive = false, Dictionary<string, string> placeholders = null)
         {
             if (buttons.Any())
             {
@@ -31,7 +31,7 @@ namespace DRALETO.Mobile.Trasportatori.Code
                 ButtonClick = click,
                 Enabled = isActive,
                 BackgrounStepColor = isActive ? Color.FromArgb(0, 59, 113) : Color.Gray,
-                Placeholder = labelKey
+                Placeholder = placeholders
             });
         }
     }

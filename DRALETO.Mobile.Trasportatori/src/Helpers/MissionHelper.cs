@@ -339,12 +339,12 @@ namespace DRALETO.Mobile.Trasportatori.Helpers
                 ctx.ActivityVisibility = false;
 
                 // Only the first failed job is reported, and only if it has a message.
-                JobMission errorMessageServiceTas = obj.Jobs.FirstOrDefault(item => !item.StatusOk);
+                JobMission failedJob = obj.Jobs.FirstOrDefault(item => !item.StatusOk);
 
-                if (errorMessageServiceTas != null && !String.IsNullOrEmpty(errorMessageServiceTas.ErrorMessage))
+                if (failedJob != null && !String.IsNullOrEmpty(failedJob.ErrorMessage))
                 {
                     await sender.DisplayAlert(LocalizationHelper<DRIVERLocalizationKeys>.GetString(BaseMobileLocalizationKeys<DRIVERLocalizationKeys>.ERRORE),
-                        errorMessageServiceTas.ErrorMessage,
+                        failedJob.ErrorMessage,
                         LocalizationHelper<DRIVERLocalizationKeys>.GetString(BaseMobileLocalizationKeys<DRIVERLocalizationKeys>.OK));
 
                     ctx.CodContainer = string.Empty;

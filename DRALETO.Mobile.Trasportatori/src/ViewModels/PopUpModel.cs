@@ -8,7 +8,7 @@ namespace DRALETO.Mobile.Trasportatori.ViewModels
     /// </summary>
     public class PopUpModel : INotifyPropertyChanged
     {
-        #region v1
+        #region Fields
 
         private string _title = string.Empty;
         private string _subTitle = string.Empty;
@@ -20,7 +20,7 @@ namespace DRALETO.Mobile.Trasportatori.ViewModels
         private int _maxLength = 15;
 
         #endregion
-        #region v2
+        #region Properties
 
         public event PropertyChangedEventHandler PropertyChanged;
 

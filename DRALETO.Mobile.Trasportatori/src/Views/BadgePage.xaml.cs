@@ -110,12 +110,12 @@ namespace DRALETO.Mobile.Trasportatori.Views
                 // The first button answers that the PIN was already received, returning true and
                 // skipping the SMS request; the second button returns false and asks the server to
                 // send one.
-                bool alert = await DisplayAlert(
+                bool pinAlreadyReceived = await DisplayAlert(
                              LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.ATTENZIONE),
                              LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.PINALREADYRECIVED_ALERT),
                              LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.SI),
                              LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.RESEND));
-                if (!alert)
+                if (!pinAlreadyReceived)
                 {
                     // The badge and device identifier are appended to the query without encoding;
                     // the badge entry uses a numeric keyboard and at most 20 characters.
@@ -160,11 +160,11 @@ namespace DRALETO.Mobile.Trasportatori.Views
             // Logout is refused while the server reports an active licence plate for this token;
             // the check runs before the confirmation prompt so the user is never asked to confirm
             // a logout that cannot happen.
-            var bollean = await HttpHelper.GET<BoolResponse, DRIVERLocalizationKeys>(this,
+            var activePlateResponse = await HttpHelper.GET<BoolResponse, DRIVERLocalizationKeys>(this,
                                    GlobalObs.BaseUrl + "TOTEMOracle/CheckActiveLicensePlate",
                                    GlobalObs.LoggedUser.AuthToken);
 
-            if (bollean.Value)
+            if (activePlateResponse.Value)
             {
 
                 await DisplayAlert(

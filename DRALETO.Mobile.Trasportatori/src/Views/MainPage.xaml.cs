@@ -381,8 +381,8 @@ namespace DRALETO.Mobile.Trasportatori.Views
         {
             if (response == "REMOVED")
             {
-                var newToken = dependencyServices.GetValueForKey("FCMTOKEN", TypeCode.String) as string;
-                await dependencyServices.SaveValueForKey("OLDFCMTOKEN", newToken);
+                var oldFcmToken = dependencyServices.GetValueForKey("FCMTOKEN", TypeCode.String) as string;
+                await dependencyServices.SaveValueForKey("OLDFCMTOKEN", oldFcmToken);
                 await dependencyServices.RemoveKey("FCMTOKEN");
                 await dependencyServices.ReloadFCMToken();
                 await dependencyServices.SaveValueForKey("FLAGFCMTOKENTOSEND", true);

@@ -35,19 +35,19 @@ namespace Draleto.Totem.OracleAccessService.Core.Totem
 
         /// <summary>
         /// Builds a zero-count row for a queue that has no status row, so each queue still appears
-        /// once; it throws if queues is null.
+        /// once; it throws if queue is null.
         /// </summary>
-        public static V_TC_BO_QUEUESTATUSDTO CreateEmptyElement(TC_QUEUEDTO queues)
+        public static V_TC_BO_QUEUESTATUSDTO CreateEmptyElement(TC_QUEUEDTO queue)
         {
             // FREQUENCY, CALLSTACKELEMENTS and NUMERI_FUTURI are not set: the first two stay 0 and
             // NUMERI_FUTURI stays null, not 0.
             return new V_TC_BO_QUEUESTATUSDTO
             {
-                COD_QUEUE = queues.COD_QUEUE,
+                COD_QUEUE = queue.COD_QUEUE,
                 NUMERI_IN_CODA = default(decimal),
                 NUMERI_SERVITI = default(decimal),
                 NUMERO_DA_CHIAMARE = default(decimal),
-                DESCRIPTION = queues.DESCRIPTION
+                DESCRIPTION = queue.DESCRIPTION
             };
         }
     }

@@ -110,11 +110,11 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
                     // does not read "0 ahead of you".
                     if (value.PrecNumbers == 0)
                     {
-                        OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP2BISNONUMBERV2", isActive: true, labelKey: dict);
+                        OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP2BISNONUMBERV2", isActive: true, placeholders: dict);
                     }
                     else
                     {
-                        OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP2BISV2", isActive: true, labelKey: dict);
+                        OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP2BISV2", isActive: true, placeholders: dict);
                     }
                     OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP3");
                     OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP4");
@@ -139,7 +139,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
                     ctx.Buttons.Clear();
                     OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP1BIS", BookingAccessStep1_Clicked, false);
                     OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP2TRIS");
-                    OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP3BISV2", isActive: true, labelKey: dict);
+                    OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP3BISV2", isActive: true, placeholders: dict);
                     OneStopOfficeButtonsHelper.AddButton(ctx.Buttons, "BOOKINGACCESSSTEP4");
                     ctx.EndButtonVisibility = true;
                     ctx.AnnullaButtonEnabled = true;
@@ -300,9 +300,9 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
             {
                 // Convert.ToDateTime parses the stored string in the current culture.
                 startDate = Convert.ToDateTime((string)DependencyServices.GetValueForKey("WEEK_OSO_BOOKING_STARTTIME", TypeCode.String));
-                var account = LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.NOOSOBOOKINGONSUNDAY).Replace("{0}", startDate.ToString("HH:mm"));
+                var sundayMessage = LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.NOOSOBOOKINGONSUNDAY).Replace("{0}", startDate.ToString("HH:mm"));
 
-                await DisplayAlert(LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.ATTENZIONE), account, LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.OK));
+                await DisplayAlert(LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.ATTENZIONE), sundayMessage, LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.OK));
                 return false;
             }
             else if (DateTime.Today.DayOfWeek == DayOfWeek.Saturday)
@@ -324,8 +324,8 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
                     return true;
                 }
             }
-            var accountOut = LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.OUT_OF_HOUR_BOOKING).Replace("{0}", startDate.ToString("HH:mm")).Replace("{1}", endDate.ToString("HH:mm"));
-            await DisplayAlert(LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.ATTENZIONE), accountOut, LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.OK));
+            var outOfHoursMessage = LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.OUT_OF_HOUR_BOOKING).Replace("{0}", startDate.ToString("HH:mm")).Replace("{1}", endDate.ToString("HH:mm"));
+            await DisplayAlert(LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.ATTENZIONE), outOfHoursMessage, LocalizationHelper<DRIVERLocalizationKeys>.GetString(DRIVERLocalizationKeys.OK));
             return false;
         }
 
@@ -423,10 +423,10 @@ namespace DRALETO.Mobile.Trasportatori.Views.OneStopOffice
             ctx.ActivityVisibility = true;
             // The body is the serialized PresenceConfirmationDTO; presence is true for Prosegui
             // and false for Cancel.
-            var downloadContent = JsonConvert.SerializeObject(new PresenceConfirmationDTO { Presence = presence});
+            var presenceJson = JsonConvert.SerializeObject(new PresenceConfirmationDTO { Presence = presence});
 
             await HttpHelper.POSTAsync<VoidResponse, DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/ConfirmPresenceOSOAccessQueue",
-                    new StringContent(downloadContent, Encoding.UTF8, "application/json"), authenticationToken);
+                    new StringContent(presenceJson, Encoding.UTF8, "application/json"), authenticationToken);
 
             ctx.ActivityVisibility = false;
             GetOneStopOfficeAccessInfo();

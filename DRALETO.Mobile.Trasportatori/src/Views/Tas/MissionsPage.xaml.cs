@@ -26,7 +26,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
     public partial class MissionsPage : ContentPage
     {
         private IMapper mapper;
-        private IMapper mapper2;
+        private IMapper addMissionMapper;
 
         private MissionsPageModel ctx => BindingContext as MissionsPageModel;
 
@@ -86,7 +86,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                     .ForMember(tgt => tgt.LastUpdate, opt => opt.MapFrom(src => DateTime.Now));
             }).CreateMapper();
 
-            mapper2 = new MapperConfiguration(cfg =>
+            addMissionMapper = new MapperConfiguration(cfg =>
             {
                 // Properties only: AutoMapper 10 scanning methods fails on .NET 7 and later runtimes.
                 cfg.ShouldMapMethod = m => false;
@@ -150,7 +150,7 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                  d.Value.EnableImportEmptyQTA ||
                  d.Value.EnableImportFull))
             {
-                var s = mapper2.Map<PreavvisoAvailableLoadDTO, AddMissionPageModel>(d.Value);
+                var s = addMissionMapper.Map<PreavvisoAvailableLoadDTO, AddMissionPageModel>(d.Value);
                 s.PopUpVisibility = true;
                 await Navigation.PushAsync(new AddMissionPage() { BindingContext = s }, true);
                 return;
