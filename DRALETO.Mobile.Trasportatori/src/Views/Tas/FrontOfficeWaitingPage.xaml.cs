@@ -143,12 +143,12 @@ namespace DRALETO.Mobile.Trasportatori.Views.Tas
                 await HttpHelper.GET<BoolResponse, DRALETO.Localization.DRIVER.DRIVERLocalizationKeys>(this, GlobalObs.BaseUrl + "TOTEMOracle/VoidCurrentRequest",
                     authenticationToken, async obj =>
                     {
-                        // False from the server means the request was not voided; the page stays
-                        // and an error is shown.
                         if (popped)
                         {
                             return;
                         }
+                        // False from the server means the request was not voided; the page stays
+                        // and an error is shown.
                         if (obj.Value)
                         {
                             await this.Navigation.PopAsync();
