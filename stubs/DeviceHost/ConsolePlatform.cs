@@ -25,6 +25,9 @@ namespace DeviceHost
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Stopwatch clock = Stopwatch.StartNew();
         long lastWork; int pending; // queued or running
+        /// <summary>When an HTTP answer or one of the app's delays last came (Environment.TickCount64):
+        /// what it resumes runs on a pool thread before it posts back, so quiet counts from then too.</summary>
+        public static long LastResumed;
         public readonly Thread Thread;
         public Action<Exception> Error = e => Console.WriteLine(e);
         public Action AfterEach = () => { };
@@ -63,13 +66,15 @@ namespace DeviceHost
         }
 
         /// <summary>Idle: nothing queued or running, no HTTP request unanswered, none of the app's
-        /// Task.Delay pauses waiting (it waits up to 1 s before its calls), and quiet for settleMs.
+        /// Task.Delay pauses waiting (it waits up to 1 s before its calls), and quiet for settleMs, also
+        /// since the last HTTP answer or app delay ended.
         /// Device.StartTimer's waits (the app's pollers, a countdown) and other timers are not work.</summary>
         public bool WaitIdle(TimeSpan timeout, int settleMs = 200)
         {
             var end = clock.ElapsedMilliseconds + (long)timeout.TotalMilliseconds;
             for (; clock.ElapsedMilliseconds < end; Thread.Sleep(10))
-                if (pending == 0 && HttpWatch.InFlight == 0 && DelayWatch.Waiting == 0 && clock.ElapsedMilliseconds - lastWork >= settleMs)
+                if (pending == 0 && HttpWatch.InFlight == 0 && DelayWatch.Waiting == 0 && clock.ElapsedMilliseconds - lastWork >= settleMs
+                    && Environment.TickCount64 - Volatile.Read(ref LastResumed) >= settleMs)
                     return true;
             return false;
         }
@@ -87,7 +92,7 @@ namespace DeviceHost
         public void OnNext(KeyValuePair<string, object> e)
         {
             if (e.Key == "System.Net.Http.Request") Interlocked.Increment(ref InFlight);
-            else if (e.Key == "System.Net.Http.Response") Interlocked.Decrement(ref InFlight);
+            else if (e.Key == "System.Net.Http.Response") { Volatile.Write(ref MainLoop.LastResumed, Environment.TickCount64); Interlocked.Decrement(ref InFlight); }
         }
         public void OnCompleted() { }
         public void OnError(Exception error) { }
@@ -112,7 +117,7 @@ namespace DeviceHost
         {
             lock (waits)
                 if (e.EventId == 14 && (string)e.Payload[1] == "Task.Delay" && App.Value) waits.Add((int)e.Payload[0]);
-                else if (e.EventId == 15) waits.Remove((int)e.Payload[0]);
+                else if (e.EventId == 15 && waits.Remove((int)e.Payload[0])) Volatile.Write(ref MainLoop.LastResumed, Environment.TickCount64);
         }
     }
 
