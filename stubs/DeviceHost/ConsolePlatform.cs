@@ -23,11 +23,9 @@ namespace DeviceHost
     public sealed class MainLoop : SynchronizationContext
     {
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
-        readonly Stopwatch clock = Stopwatch.StartNew();
+        static readonly Stopwatch clock = Stopwatch.StartNew();
+        static long lastResumed;
         long lastWork; int pending; // queued or running
-        /// <summary>When an HTTP answer or one of the app's delays last came (Environment.TickCount64):
-        /// what it resumes runs on a pool thread before it posts back, so quiet counts from then too.</summary>
-        public static long LastResumed;
         public readonly Thread Thread;
         public Action<Exception> Error = e => Console.WriteLine(e);
         public Action AfterEach = () => { };
@@ -48,6 +46,9 @@ namespace DeviceHost
         }
 
         public bool OnLoop => Thread.CurrentThread == Thread;
+        /// <summary>An HTTP answer or one of the app's delays has come: what it resumes runs on a pool
+        /// thread before it posts back, so quiet counts from now too.</summary>
+        public static void Resumed() => Volatile.Write(ref lastResumed, clock.ElapsedMilliseconds);
         public override SynchronizationContext CreateCopy() => this;
         public override void Post(SendOrPostCallback d, object state) => TryPost(() => d(state));
         bool TryPost(Action work)
@@ -73,8 +74,8 @@ namespace DeviceHost
         {
             var end = clock.ElapsedMilliseconds + (long)timeout.TotalMilliseconds;
             for (; clock.ElapsedMilliseconds < end; Thread.Sleep(10))
-                if (pending == 0 && HttpWatch.InFlight == 0 && DelayWatch.Waiting == 0 && clock.ElapsedMilliseconds - lastWork >= settleMs
-                    && Environment.TickCount64 - Volatile.Read(ref LastResumed) >= settleMs)
+                if (pending == 0 && HttpWatch.InFlight == 0 && DelayWatch.Waiting == 0
+                    && clock.ElapsedMilliseconds - Math.Max(lastWork, Volatile.Read(ref lastResumed)) >= settleMs)
                     return true;
             return false;
         }
@@ -92,7 +93,7 @@ namespace DeviceHost
         public void OnNext(KeyValuePair<string, object> e)
         {
             if (e.Key == "System.Net.Http.Request") Interlocked.Increment(ref InFlight);
-            else if (e.Key == "System.Net.Http.Response") { Volatile.Write(ref MainLoop.LastResumed, Environment.TickCount64); Interlocked.Decrement(ref InFlight); }
+            else if (e.Key == "System.Net.Http.Response") { MainLoop.Resumed(); Interlocked.Decrement(ref InFlight); }
         }
         public void OnCompleted() { }
         public void OnError(Exception error) { }
@@ -117,7 +118,7 @@ namespace DeviceHost
         {
             lock (waits)
                 if (e.EventId == 14 && (string)e.Payload[1] == "Task.Delay" && App.Value) waits.Add((int)e.Payload[0]);
-                else if (e.EventId == 15 && waits.Remove((int)e.Payload[0])) Volatile.Write(ref MainLoop.LastResumed, Environment.TickCount64);
+                else if (e.EventId == 15 && waits.Remove((int)e.Payload[0])) MainLoop.Resumed();
         }
     }
 
