@@ -17,6 +17,8 @@ namespace DRALETO.Mobile.Trasportatori.Tests
             Assert.Equal("Warning", keys["ATTENZIONE"]["EN-GB"]);
             Assert.True(keys.ContainsKey("NOPREAVVISIWITHOUTNDVALERT"));
             Assert.Empty(keys.Where(k => string.IsNullOrEmpty(k.Value["IT-IT"]) || string.IsNullOrEmpty(k.Value["EN-GB"])).Select(k => k.Key));
+            // le voci di lingua dell'app coprono le lingue attive, ognuna col proprio codice
+            Assert.Equal(new DRIVERLocalizationKeys().ActiveLangCodes, new[] { new DRIVER_LangITA().LangCode, new DRIVER_LangENG().LangCode });
         }
     }
 }

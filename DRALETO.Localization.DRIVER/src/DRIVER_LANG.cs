@@ -4,11 +4,12 @@ using Draleto.Common.SystemConst;
 namespace DRALETO.Localization.DRIVER
 {
     /// <summary>
-    /// Language entry built on the same DRIVERLocalizationKeys set as the Italian one.
+    /// English entry, built on the same DRIVERLocalizationKeys set as the Italian one, under the ENG
+    /// language code.
     /// </summary>
     public class DRIVER_LangENG : ApplicationLang<DRIVERLocalizationKeys>
     {
-        public override string LangCode { get { return WelratixConst.ITA; } }
+        public override string LangCode { get { return WelratixConst.ENG; } }
 
        
     }
