@@ -2,7 +2,9 @@ using System;
 using System.Globalization;
 using System.Linq;
 using Draleto.GateCycle.Core;
+using Draleto.Totem.CTCSAccessService.Core;
 using Draleto.Totem.CTCSAccessService.Core.DTO;
+using Draleto.Totem.CTCSAccessService.Core.DTO.Returns;
 using Draleto.Totem.OracleAccessService.Core.GateNotification;
 using DRALETO.Configuration.Service.DTO;
 using DRALETO.Mobile.Trasportatori.WebAPI.DTO;
@@ -61,6 +63,10 @@ namespace DRALETO.Mobile.Trasportatori.Tests
 
             Assert.Equal(new[] { "ALBERTI", "RIZZO" }, areas.ToSortedList().Select(a => a.CODICE));
             Assert.StartsWith("Container:MSKU1234565, ISO:22G1, Imo:True,", new ImportContainerDataDTO { Container = "MSKU1234565", ISO = "22G1", Imo = true }.GetDataString());
+            // una risposta d'errore senza lista si scrive nel log come testo vuoto
+            Assert.All(new BaseReturnMessage[] { new InHandlings2ReturnMessage(), new InHandlingsReturnMessage(), new OutHandlingsReturnMessage(), new StringsReturnMessage(),
+                                                 new ActiveTruckListReturnMessage(), new StringCollectionResponse(), new ImportQtaCTCSInfoReturnMessage(), new PositionOnTruckMessage() },
+                       message => Assert.Equal("", message.ToString()));
         }
 
         [Fact]

@@ -4,9 +4,8 @@ using System.Linq;
 namespace Draleto.Totem.CTCSAccessService.Core
 {
     /// <summary>
-    /// Holds the list of active trucks. Value must be non-null when this is logged, because
-    /// string.Join throws ArgumentNullException on a null sequence. An empty list gives an empty
-    /// line, and ["AB","CD"] gives "AB-CD".
+    /// Holds the list of active trucks. A null Value or an empty list gives an empty line, and
+    /// ["AB","CD"] gives "AB-CD".
     /// </summary>
     public class ActiveTruckListReturnMessage: BaseReturnMessage
     {
@@ -14,7 +13,7 @@ namespace Draleto.Totem.CTCSAccessService.Core
 
         public override string ToString()
         {
-            return string.Join("-", Value);
+            return string.Join("-", Value ?? new List<string>());
         }
 
     }

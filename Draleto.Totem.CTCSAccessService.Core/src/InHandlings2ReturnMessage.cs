@@ -4,15 +4,14 @@ using Draleto.Totem.CTCSAccessService.Core.DTO;
 namespace Draleto.Totem.CTCSAccessService.Core
 {
     /// <summary>
-    /// Value must be non-null when logged, because string.Join throws on a null sequence. Each item
-    /// uses its own ToString.
+    /// A null Value renders as an empty string. Each item uses its own ToString.
     /// </summary>
     public class InHandlings2ReturnMessage : BaseReturnMessage
     {
         public List<InHandling2DTO>? Value { get; set; }
         public override string ToString()
         {
-            return string.Join("-", Value);
+            return string.Join("-", Value ?? new List<InHandling2DTO>());
         }
 
     }

@@ -4,7 +4,7 @@ using System.Linq;
 namespace Draleto.Totem.CTCSAccessService.Core
 {
     /// <summary>
-    /// Value must be non-null when logged, because string.Join throws on a null sequence.
+    /// A null Value renders as an empty string.
     /// </summary>
     public class StringCollectionResponse: BaseReturnMessage
     {
@@ -12,7 +12,7 @@ namespace Draleto.Totem.CTCSAccessService.Core
 
         public override string ToString()
         {
-            return string.Join("-", Value);
+            return string.Join("-", Value ?? new List<string>());
         }
 
     }

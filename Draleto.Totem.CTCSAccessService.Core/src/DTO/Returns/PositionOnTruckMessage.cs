@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Draleto.Totem.CTCSAccessService.Core.DTO.Returns
 {
     /// <summary>
-    /// Value must be non-null when logged, because string.Join throws on a null sequence.
+    /// A null Value renders as an empty string.
     /// </summary>
     public class PositionOnTruckMessage : BaseReturnMessage
     {
@@ -11,7 +11,7 @@ namespace Draleto.Totem.CTCSAccessService.Core.DTO.Returns
 
         public override string ToString()
         {
-            return string.Join("-", Value);
+            return string.Join("-", Value ?? new List<PositionOnTruckDTO>());
         }
 
     }
